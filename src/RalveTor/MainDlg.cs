@@ -10,6 +10,7 @@ using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Threading;
+using DebugAnalyzer;
 using DebugAnalyzer.Models;
 using DebugAnalyzer.Presenters;
 using DebugAnalyser.JalvoVel;
@@ -53,7 +54,7 @@ namespace RalveTor
         private static DwcUsbVendorIF.DwcUSBVendorInterface usbPort1;
         public static System.Timers.Timer DataCalcTimer;
         private int MaxListBoxLines;
-        private Form_FilterMSg instFilterMsg;
+        private FilterMsgForm instFilterMsg;
         private string userDebugArg = string.Empty;
         private DateTime loadedDecoderFileDataTime = DateTime.MinValue;
         private static bool uiStartFlag = false;
@@ -1265,13 +1266,15 @@ namespace RalveTor
         {
             if (type)
             {
+                // DSP rows are listed after the ARM rows.
+                lineCount -= ARMFilterLogIndex.Count;
                 if (lineCount <= DSPFilterLogIndex.Count)
                 {
-                    ARMOutputListBox.ClearSelected();
-                    ARMOutputListBox.SetSelected((int)DSPFilterLogIndex[lineCount], true);
+                    DSPOutputListBox.ClearSelected();
+                    DSPOutputListBox.SetSelected((int)DSPFilterLogIndex[lineCount], true);
                     this.Activate();
-                    ARMOutputListBox.Focus();
-                    ARMOutputListBox.TopIndex = ARMOutputListBox.SelectedIndex - 5;
+                    DSPOutputListBox.Focus();
+                    DSPOutputListBox.TopIndex = DSPOutputListBox.SelectedIndex - 5;
                 }
             }
             else
@@ -1301,10 +1304,10 @@ namespace RalveTor
             }
             if (instFilterMsg == null || instFilterMsg.IsDisposed)
             {
-                instFilterMsg = new Form_FilterMSg();
-                instFilterMsg.DoubleClickLine += new DoubleClickLineEvent(SelectListBoxLine);
+                instFilterMsg = new FilterMsgForm();
+                instFilterMsg.DoubleClickLineEvent += (s, a) => SelectListBoxLine(a.LineNumber, a.IsDSP);
             }
-            instFilterMsg.ClearListView_Filter_Msg();
+            instFilterMsg.ClearFilterMsgListView();
             instFilterMsg.DisplayLogFilterWord(strFind);
 
             
@@ -1388,11 +1391,11 @@ namespace RalveTor
                 }
                 if (instFilterMsg == null || instFilterMsg.IsDisposed)
                 {
-                    instFilterMsg = new Form_FilterMSg();
-                    instFilterMsg.DoubleClickLine += new DoubleClickLineEvent(SelectListBoxLine);
+                    instFilterMsg = new FilterMsgForm();
+                    instFilterMsg.DoubleClickLineEvent += (s, a) => SelectListBoxLine(a.LineNumber, a.IsDSP);
 
                 }
-                instFilterMsg.ClearListView_Filter_Msg();
+                instFilterMsg.ClearFilterMsgListView();
                 instFilterMsg.DisplayLogFilterWord(strFind);
 
 

@@ -17,7 +17,7 @@ namespace RalveTor {
 
         private const int ATTACH_PARENT_PROCESS = -1;
 
-        public static string ExecutePath = Path.GetDirectoryName(System.Diagnostics.Process.GetCurrentProcess().MainModule.FileName);
+        public static string ExecutePath = Path.GetDirectoryName(Application.ExecutablePath);
         /// <summary>
         /// Static initialisers run in textual order, so ExecutePath must stay declared above this.
         /// </summary>

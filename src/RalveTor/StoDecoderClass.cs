@@ -1131,7 +1131,7 @@ namespace RalveTor
         private static string[] s_moduleName = { "MODULE_OS", "MODULE_KEYSCAN", "MODULE_QDECODE", "MODULE_IR", "MODULE_3DG", "MODULE_ADC", "MODULE_GDMA", "MODULE_I2C", "MODULE_RTC", "MODULE_SPI", "MODULE_TIMER", "MODULE_UART", "MODULE_EFLASH", "MODULE_GPIO", "MODULE_PINMUX", "MODULE_PWM", "","", "", "","", "", "","MODULE_DFU", "MODULE_DTM", 
                                                    "MODULE_LTP", "MODULE_APP", "MODULE_PROFILE", "MODULE_FRAMEWORK", "MODULE_LOWERSTACK", "MODULE_UPPERSTACK", "MODULE_DRIVERTASK" };
 
-        private enum TBlueAPI_Command
+        internal enum TBlueAPI_Command
         {
             blueAPI_EventLEConnectReq = 0x01,
             blueAPI_EventLEConnectRsp = 0x02,
