@@ -502,6 +502,7 @@ namespace RalveTor
                 {
                     // Set only when neither -config nor default.cfg supplied settings.
                     noCfgFile = true;
+                    settingInstance.SetTraceFiles();
                 }
                 #endregion
 

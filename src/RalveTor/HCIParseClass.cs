@@ -8,7 +8,7 @@ namespace RalveTor
 	/// Turns one binary trace record into one text line, decoding either an HCI command or an HCI
 	/// event. Parameter bytes are read from fixed positions in printBuffer. Any method call needs
 	/// printBuffer to reach past the highest offset that the chosen case reads. The largest offset
-	/// read is paraPos + 0x58, so the buffer must hold at least paraPos + 0x59 bytes, or an
+	/// read is paraPos + 0x60, so the buffer must hold at least paraPos + 0x61 bytes, or an
 	/// IndexOutOfRangeException is thrown.
 	/// </summary>
 	class HCIParseClass
@@ -129,9 +129,8 @@ namespace RalveTor
 							printBuffer[paraPos + 0x18], printBuffer[paraPos + 0x1C], printBuffer[paraPos + 0x20]);
 						break;
 					case 0x000B:
-						// The 16 key bytes are read from 16 consecutive 4-byte slots, from 0x0C
-						// through 0x48. Together with the six address slots, the last slot read is
-						// paraPos + 0x54.
+						// The six address slots run from 0x08 to 0x1C and the 16 key bytes fill
+						// the slots from 0x20 through 0x5C.
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
 							"HCI_CMD: Link Key Request Reply Command, opcode: 0x040B, len: 0x{0:x2}, BD_ADDR: 0x{1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2}, Link_Key: 0x{7:x2} {8:x2} {9:x2} {10:x2} {11:x2} {12:x2} {13:x2} {14:x2} {15:x2} {16:x2} {17:x2} {18:x2} {19:x2} {20:x2} {21:x2} {22:x2}",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10],
@@ -139,7 +138,7 @@ namespace RalveTor
 							printBuffer[paraPos + 0x24], printBuffer[paraPos + 0x28], printBuffer[paraPos + 0x2C], printBuffer[paraPos + 0x30],
 							printBuffer[paraPos + 0x34], printBuffer[paraPos + 0x38], printBuffer[paraPos + 0x3C], printBuffer[paraPos + 0x40],
 							printBuffer[paraPos + 0x44], printBuffer[paraPos + 0x48], printBuffer[paraPos + 0x4C], printBuffer[paraPos + 0x50],
-							printBuffer[paraPos + 0x54]);
+							printBuffer[paraPos + 0x54], printBuffer[paraPos + 0x58], printBuffer[paraPos + 0x5C]);
 						break;
 					case 0x000C:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
@@ -149,13 +148,13 @@ namespace RalveTor
 						break;
 					case 0x000D:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: PIN Code Request Reply Command, opcode: 0x040C, len: 0x{0:x2}, BD_ADDR: 0x{1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2}, PIN_Code_Length: 0x{7:x2}, PIN_Code: 0x{8:x2} {9:x2} {10:x2} {11:x2} {12:x2} {13:x2} {14:x2} {15:x2} {16:x2} {17:x2} {18:x2} {19:x2} {20:x2} {21:x2} {22:x2} {23:x2}",
+							"HCI_CMD: PIN Code Request Reply Command, opcode: 0x040D, len: 0x{0:x2}, BD_ADDR: 0x{1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2}, PIN_Code_Length: 0x{7:x2}, PIN_Code: 0x{8:x2} {9:x2} {10:x2} {11:x2} {12:x2} {13:x2} {14:x2} {15:x2} {16:x2} {17:x2} {18:x2} {19:x2} {20:x2} {21:x2} {22:x2} {23:x2}",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10],
 							printBuffer[paraPos + 0x14], printBuffer[paraPos + 0x18], printBuffer[paraPos + 0x1C], printBuffer[paraPos + 0x20],
 							printBuffer[paraPos + 0x24], printBuffer[paraPos + 0x28], printBuffer[paraPos + 0x2C], printBuffer[paraPos + 0x30],
 							printBuffer[paraPos + 0x34], printBuffer[paraPos + 0x38], printBuffer[paraPos + 0x3C], printBuffer[paraPos + 0x40],
 							printBuffer[paraPos + 0x44], printBuffer[paraPos + 0x48], printBuffer[paraPos + 0x4C], printBuffer[paraPos + 0x50],
-							printBuffer[paraPos + 0x54]);
+							printBuffer[paraPos + 0x54], printBuffer[paraPos + 0x58], printBuffer[paraPos + 0x5C], printBuffer[paraPos + 0x60]);
 						break;
 					case 0x000E:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
@@ -313,7 +312,7 @@ namespace RalveTor
 						break;
 					case 0x0036:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD:, opcode: 0x043, len: 0x{0:x2}, Physical_Link_Handle: 0x{1:x2}, Dedicated_AMP_Key_Length: 0x{2:x2}, Dedicated_AMP_Key_Type: 0x{3:x2}, Dedicated_AMP_Key is unknown length ",
+							"HCI_CMD:, opcode: 0x0436, len: 0x{0:x2}, Physical_Link_Handle: 0x{1:x2}, Dedicated_AMP_Key_Length: 0x{2:x2}, Dedicated_AMP_Key_Type: 0x{3:x2}, Dedicated_AMP_Key is unknown length ",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10]);
 						break;
 					case 0x0037:
@@ -431,8 +430,8 @@ namespace RalveTor
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C]);
 						break;
 					case 0x0010:
-						// This case reads the highest offset used in the file, paraPos + 0x58,
-						// which sets the minimum buffer size for command records.
+						// This case reads up to paraPos + 0x58; only the PIN Code Request Reply
+						// reads further, to paraPos + 0x60.
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
 							"HCI_CMD: Flow Specification Command, opcode: 0x0810, len: 0x{0:x2}, Connection_Handle: 0x{1:x2} {2:x2}, Flags: 0x{3:x2}, Flow_direction: 0x{4:x2}, Service_Type: 0x{5:x2}, Token Rate: 0x{6:x2} {7:x2} {8:x2} {9:x2}, Token Bucket Size: 0x{10:x2} {11:x2} {12:x2} {13:x2}, Peak_Bandwidth: 0x{14:x2} {15:x2} {16:x2} {17:x2}, Access Latency: 0x{18:x2} {19:x2} {20:x2} {21:x2} lost one byte",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10],
@@ -534,7 +533,7 @@ namespace RalveTor
 						break;
 					case 0x0016:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: Write Connection Accept Timeout Command, opcode: 0x0C0, len: 0x{0:x2}, Conn_Accept_Timeout: 0x{1:x2} {2:x2}",
+							"HCI_CMD: Write Connection Accept Timeout Command, opcode: 0x0C16, len: 0x{0:x2}, Conn_Accept_Timeout: 0x{1:x2} {2:x2}",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C]);
 						break;
 					case 0x0017:
@@ -589,7 +588,7 @@ namespace RalveTor
 						break;
 					case 0x0023:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: Read Class of Device Command, opcode: 0x0C2, len: 0x{0:x2}, No parameters",
+							"HCI_CMD: Read Class of Device Command, opcode: 0x0C23, len: 0x{0:x2}, No parameters",
 							paral);
 						break;
 					case 0x0024:
@@ -823,12 +822,12 @@ namespace RalveTor
 						break;
 					case 0x0064:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: Read Location Data Command, opcode: 0x0C6, len: 0x{0:x2}, No parameters",
+							"HCI_CMD: Read Location Data Command, opcode: 0x0C64, len: 0x{0:x2}, No parameters",
 							paral);
 						break;
 					case 0x0065:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: Write Location Data Command, opcode: 0x0C6, len: 0x{0:x2}, Location_Domain_Aware: 0x{1:x2}, Location_Domain: 0x{2:x2}, Location_Domain_Options: 0x{3:x2}, Location_Options: 0x{4:x2}",
+							"HCI_CMD: Write Location Data Command, opcode: 0x0C65, len: 0x{0:x2}, Location_Domain_Aware: 0x{1:x2}, Location_Domain: 0x{2:x2}, Location_Domain_Options: 0x{3:x2}, Location_Options: 0x{4:x2}",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10], printBuffer[paraPos + 0x14]);
 						break;
 					case 0x0066:
@@ -853,7 +852,7 @@ namespace RalveTor
 						break;
 					case 0x006A:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: Write Best Effort Flush Timeout Command, opcode: 0x0C6, len: 0x{0:x2}, Logical_Link_Handle: 0x{1:x2} {2:x2}, Best_Effort_Flush_Timeout: 0x{3:x2} {4:x2} {5:x2} {6:x2}",
+							"HCI_CMD: Write Best Effort Flush Timeout Command, opcode: 0x0C6A, len: 0x{0:x2}, Logical_Link_Handle: 0x{1:x2} {2:x2}, Best_Effort_Flush_Timeout: 0x{3:x2} {4:x2} {5:x2} {6:x2}",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10], printBuffer[paraPos + 0x14],
 							printBuffer[paraPos + 0x18], printBuffer[paraPos + 0x1C]);
 						break;
@@ -993,7 +992,7 @@ namespace RalveTor
 						break;
 					case 0x0002:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD: Write Loopback Mode Command, opcode: 0x180, len: 0x{0:x2}, Loopback_Mode: 0x{1:x2} ",
+							"HCI_CMD: Write Loopback Mode Command, opcode: 0x1802, len: 0x{0:x2}, Loopback_Mode: 0x{1:x2} ",
 							paral, printBuffer[paraPos + 0x08]);
 						break;
 					case 0x0003:
@@ -1257,7 +1256,7 @@ namespace RalveTor
 						break;
 					case 0x0028:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD:LE Remove Device From Resolving List Command, opcode: 0x2027, len: 0x{0:x2}, Peer_Identity_Address_Type: 0x{1:x2}, Peer_Device_Address: 0x{2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}",
+							"HCI_CMD:LE Remove Device From Resolving List Command, opcode: 0x2028, len: 0x{0:x2}, Peer_Identity_Address_Type: 0x{1:x2}, Peer_Device_Address: 0x{2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10], printBuffer[paraPos + 0x14],
 							printBuffer[paraPos + 0x18], printBuffer[paraPos + 0x1C], printBuffer[paraPos + 0x20]);
 						break;
@@ -1635,7 +1634,7 @@ namespace RalveTor
 					break;
 				case 0x39:
 					parse_event += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-						"HCI_EVENT: Enhanced Flush Complete Event, code: 0x3, len: 0x{0:x2}, Handle: 0x{1:x2} {2:x2}",
+						"HCI_EVENT: Enhanced Flush Complete Event, code: 0x39, len: 0x{0:x2}, Handle: 0x{1:x2} {2:x2}",
 						event_len, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C]);
 					break;
 				case 0x3b:
@@ -1779,14 +1778,13 @@ namespace RalveTor
 					}
 					else if (0x05 == event_type)
 					{
-						//lost the other bytes data
-						//except Connection_Handle
+						// Slot 0x08 holds the sub-event code, so the fields start at slot 0x0C.
 						parse_event += string.Format(System.Globalization.CultureInfo.CurrentCulture,
 							"HCI_EVENT: LE Long Term Key Request Event, code: 0x3E, len: 0x{0:x2}, Connection_Handle: 0x{1:x2} {2:x2}, Random_Number: 0x{3:x2} {4:x2} {5:x2} {6:x2} {7:x2} {8:x2} {9:x2} {10:x2}, Encrypted_Diversifier: 0x{11:x2} {12:x2}", event_len,
-							printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10],
+							printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10],
 							printBuffer[paraPos + 0x14], printBuffer[paraPos + 0x18 ], printBuffer[paraPos + 0x1C], printBuffer[paraPos + 0x20],
 							printBuffer[paraPos + 0x24], printBuffer[paraPos + 0x28], printBuffer[paraPos + 0x2C], printBuffer[paraPos + 0x30],
-							printBuffer[paraPos + 0x34]);
+							printBuffer[paraPos + 0x34], printBuffer[paraPos + 0x38]);
 					}
 					else if (0x06 == event_type)
 					{

@@ -87,9 +87,9 @@ namespace RalveTor
         string DecodeFileFwVersion = String.Empty;
         private int ApplicationTrcVerMajor = 1;
         private int ApplicationTrcVerMinor;
-        private int ModuleHwType;
-        private int ModuleTrcVerMajor;
-        private int ModuleTrcVerMinor;
+        private int ModuleHwType = 8;
+        private int ModuleTrcVerMajor = 2;
+        private int ModuleTrcVerMinor = 1;
         private short DecodeFileHwType = 0;
         delegate void UpdateStatusBarCallBack(int ReadSpeed, int DecodeSpeed, int DataToBeDecoded);
 
@@ -572,10 +572,6 @@ namespace RalveTor
 
         private void UpdateVersionInfo()
         {
-            ModuleHwType = 8;
-            ModuleTrcVerMajor = 2;
-            ModuleTrcVerMinor = 1;
-            ModuleTrcVerMinor = 1;
             Trace.TraceInformation("UpdateVersionInfo\n");
             // The decode-file version reads as "major.minor | 0xhw | " followed by the firmware
             // text. For example, 1, 0 and hw type 0 give "1.0 | 0x0 | " plus the firmware string.

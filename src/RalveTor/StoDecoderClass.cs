@@ -2525,6 +2525,7 @@ namespace RalveTor
                     VersionMinor = collectorPacket[8];
                     HWType = BitConverter.ToInt16(collectorPacket, 9);
                     OutPutString += string.Format(CultureInfo.CurrentCulture, "VER: {0:d}.{1:d} HW: 0x{2:x}", VersionMajor, VersionMinor, HWType);
+                    instance.SetModuleInfos(HWType, VersionMajor, VersionMinor, string.Empty);
                     break;
                 case traceFormat.TRACE_TYPE_FORMAT:
                     if (_limitedDecoding)
@@ -3075,7 +3076,7 @@ namespace RalveTor
                     if (UseLogFile && logFile == null && RealtimeDecode == true)
                     {
                         //Save as binary file name
-                        s_fileName = Program.saveFilePath + "\\" + "File_Decode_" + binFileName.Substring(binFileName.LastIndexOf(@"\") + 1, (binFileName.Length - binFileName.LastIndexOf(@"\") -1)) + ".log";
+                        s_fileName = Program.saveFilePath + "\\" + "File_Decode_" + Path.GetFileName(binFileName) + ".log";
                         logFile = new StreamWriter(s_fileName);
                     }
 
