@@ -1601,7 +1601,7 @@ namespace RalveTor
                                           int maxFileSize, bool useSnoopFile, bool useEllisysInjection)
         {
             StoInitDecoder();
-            Port = port;
+            Port = Path.GetFileName(port);
             StoDecoderClass.instance = instance;
             UseRawFile = useRawFile;
             UseLogFile = useLogFile;
