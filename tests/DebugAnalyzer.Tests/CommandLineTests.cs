@@ -104,5 +104,75 @@ namespace DebugAnalyzer.Tests
             Assert.Contains("Baud,2000000", File.ReadAllLines(config));
             File.Delete(config);
         }
+
+        /// <summary>
+        /// Starts from the command line in this process, decoding from a USB device with no data.
+        /// </summary>
+        static Harness StartWith(string dir, params string[] arguments)
+        {
+            Directory.CreateDirectory(dir);
+            File.WriteAllBytes(Path.Combine(dir, "usb-device"), new byte[0]);
+            Environment.SetEnvironmentVariable("DWC_USB_DEVICE", Path.Combine(dir, "usb-device"));
+            return new Harness(new[] { "-fu", "-fp", dir }.Concat(arguments).ToArray());
+        }
+
+        [Fact]
+        public void EveryOptionReachesItsControl()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "da-" + Guid.NewGuid().ToString("N"));
+            string[] traces = new[] { "ar", "ri", "aa", "ap", "pi", "ae", "da", "du", "dv", "dp" }.Select(o => Path.Combine(dir, o + ".trace")).ToArray();
+            Directory.CreateDirectory(dir);
+            foreach (string trace in traces)
+            {
+                File.WriteAllText(trace, "");
+            }
+            string[] fileOptions = new[] { "ar", "ri", "aa", "ap", "pi", "ae", "da", "du", "dv", "dp" }.SelectMany((o, i) => new[] { "-" + o, traces[i] }).ToArray();
+            using (Harness h = StartWith(dir, new[] { "-df", "false", "-rf", "false", "-ln", "false", "-sn", "false", "-ts", "false", "-it", "false",
+                "-sf", "false", "-ei", "false", "-se", "false", "-sl", "false", "-rt", "false", "-so", "1", "-lt", "2", "-sp", "COM9",
+                "-br", "115200", "-pr", "Even", "-sb", "Two", "-fc", "RequestToSend", "-ce", "false", "-ud", "true" }.Concat(fileOptions).ToArray()))
+            {
+                MainDlg d = h.Dlg;
+                Assert.True(d.BDecodeFromUsb && !d.BDecodeFromSerial);
+                Assert.False(d.BDecodedFile || d.BRawFile || d.BLineNumber || d.BSeqNumber || d.BTimeStamp || d.BInternalTime);
+                Assert.False(d.BSnoopFile || d.BEllisysInjection || d.BWindowsDebug || d.BShowLogs || d.BRealtimeDecode);
+                Assert.Equal(System.Windows.Forms.Orientation.Horizontal, d.ListBoxSplitOr);
+                Assert.True(d.BPanel1Collapsed && !d.BPanel2Collapsed);
+                Assert.Equal("COM9", d.MPortComboBox.Text);
+                SettingsDlg settings = (SettingsDlg)Harness.Get(typeof(MainDlg), "ProgProperties");
+                Assert.Equal(115200, settings.ObtainBaudrate());
+                Assert.Equal(System.IO.Ports.Parity.Even, settings.ObtainParity());
+                Assert.Equal(System.IO.Ports.StopBits.Two, settings.ObtainStopBits());
+                Assert.Equal(System.IO.Ports.Handshake.RequestToSend, settings.ObtainFlc());
+                Assert.False(MainDlg.UseHCIParse || settings.HCICmdEvtParse.Checked);
+                Assert.True(settings.ShowUndecodedState());
+                Assert.Equal(dir, Program.saveFilePath);
+                Assert.Equal(new[] { traces[0], traces[2], traces[3], traces[5], traces[7], traces[8], traces[9], traces[6], traces[1], traces[4] }, MainDlg.fileName);
+                MainDlg.UseHCIParse = true;
+            }
+        }
+
+        [Theory]
+        [InlineData("false", "Baud,57600")]
+        [InlineData("true", "Baud,115200")]
+        public void ConfigFileIsReadAndCommandLineValuesAreSavedOnlyWithUcfg(string update, string savedBaud)
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "da-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            string config = Path.Combine(dir, "run.cfg");
+            File.WriteAllLines(config, new[] { "Baud,57600", "Parity,Odd", "SaveRawFile,False" });
+            using (Harness h = StartWith(dir, "-config", config, "-br", "115200", "-ucfg", update))
+            {
+                SettingsDlg settings = (SettingsDlg)Harness.Get(typeof(MainDlg), "ProgProperties");
+                Assert.Equal(115200, settings.ObtainBaudrate());
+                Assert.Equal(System.IO.Ports.Parity.Odd, settings.ObtainParity());
+                Assert.False(h.Dlg.BRawFile);
+
+                DebugAnalyzer.Presenters.SettingsDlgPresenter.SaveSettingsDlgParameters();
+                DebugAnalyzer.Presenters.MainDlgPresenter.SaveMainDlgParameters();
+                string[] saved = File.ReadAllLines(Harness.ConfigFile);
+                Assert.Contains(savedBaud, saved);
+                Assert.Contains("Parity,Odd", saved);
+            }
+        }
     }
 }

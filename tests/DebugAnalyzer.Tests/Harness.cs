@@ -24,7 +24,10 @@ namespace DebugAnalyzer.Tests
             Dlg = new MainDlg(args);
             Dlg.Show();
             Pump();
-            Program.saveFilePath = Dir;
+            if (args.Length == 0)
+            {
+                Program.saveFilePath = Dir;
+            }
         }
 
         public static void Pump()
@@ -91,8 +94,22 @@ namespace DebugAnalyzer.Tests
 
         public void Dispose()
         {
+            Dlg.StopDecoder();
             Dlg.Dispose();
             Pump();
+            // A command-line start leaves its mode in static fields; the next window starts from the UI.
+            Set(typeof(MainDlg), "fromCmd", false);
+            CmdLineOperation.CmdWithUI = true;
+            CmdLineOperation.argsHasSet = null;
+            Set(typeof(CmdLineOperation), "noCfgFile", false);
+            Set(typeof(CmdLineOperation), "cmdUpdateCfg", false);
+            Models.ReadWriteConfig.StartFromCMD = false;
+            File.Delete(ConfigFile);
+        }
+
+        public static string ConfigFile
+        {
+            get { return Path.Combine(Program.ExecutePath, "default.cfg"); }
         }
     }
 
