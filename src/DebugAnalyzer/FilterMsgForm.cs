@@ -126,10 +126,7 @@ namespace DebugAnalyzer
                 string strMessages = "";
                 foreach (var item in FilterMsglistView.SelectedItems)
                 {
-                    strMessages = item.ToString();
-                    // ListViewItem.ToString() gives "ListViewItem: {text}"; the 15-character
-                    // prefix and the last brace are removed to leave the text.
-                    strMessages = strMessages.Substring(15,strMessages.LastIndexOf("}")-15)+"\r\n";
+                    strMessages = ((ListViewItem)item).Text + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(strMessages))
                 {
@@ -144,10 +141,8 @@ namespace DebugAnalyzer
                 // Show all app log
                 foreach (var item in FilterMsglistView.Items)
                 {
-                    strTemp = item.ToString();
-                    // Same text extraction as the copy handler; all rows are joined, each ending
-                    // with CRLF.
-                    strTemp = strTemp.Substring(15, strTemp.LastIndexOf("}") - 15) + "\r\n";
+                    // All rows are joined, each ending with CRLF.
+                    strTemp = ((ListViewItem)item).Text + "\r\n";
                     strMessages = strMessages + strTemp;
                     strTemp = "";
                 }
@@ -187,8 +182,7 @@ namespace DebugAnalyzer
             // Show all app log
             foreach (var item in FilterMsglistView.Items)
             {
-                strTemp = item.ToString();
-                strTemp = strTemp.Substring(15, strTemp.LastIndexOf("}") - 15) + "\r\n";
+                strTemp = ((ListViewItem)item).Text + "\r\n";
                 strMessages = strMessages + strTemp;
                 strTemp = "";
             }

@@ -483,6 +483,10 @@ namespace RalveTor
             {
                 SettingsDlgPresenter.ReadSettingsDlgParameters(Program.ExecutePath+"\\default.cfg");
                 MainDlgPresenter.ReadMainDlgParameters(Program.ExecutePath+"\\default.cfg");
+                // The window is placed from these in InitialUIDisplay.
+                ProgProperties.WndWidth = Width;
+                ProgProperties.WndHeight = Height;
+                ProgProperties.WndLocation = Location;
             }
             else
             {

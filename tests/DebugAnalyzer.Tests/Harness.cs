@@ -63,6 +63,29 @@ namespace DebugAnalyzer.Tests
             Call(owner, handler, owner, EventArgs.Empty);
         }
 
+        /// <summary>
+        /// Runs an action that opens a file dialog, and answers the dialog with the path and its
+        /// Save or Open button, as a user types a name there.
+        /// </summary>
+        public static void AnswerDialog(string path, Action action)
+        {
+            Timer timer = new Timer { Interval = 300 };
+            timer.Tick += (s, e) =>
+            {
+                Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                if (dialog == null)
+                {
+                    return;
+                }
+                timer.Stop();
+                dialog.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
+                dialog.Controls.OfType<Button>().First(b => b.Text == "Save" || b.Text == "Open").PerformClick();
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+        }
+
         public ListBox List(bool dsp)
         {
             return (ListBox)Get(Dlg, dsp ? "DSPOutputListBox" : "ARMOutputListBox");
