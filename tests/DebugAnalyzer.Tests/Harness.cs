@@ -128,6 +128,7 @@ namespace DebugAnalyzer.Tests
             Set(typeof(CmdLineOperation), "cmdUpdateCfg", false);
             Models.ReadWriteConfig.StartFromCMD = false;
             File.Delete(ConfigFile);
+            Directory.Delete(Dir, true);
         }
 
         public static string ConfigFile

@@ -38,5 +38,44 @@ namespace DebugAnalyzer.Tests
                 Assert.Equal(2 + frame.Length + 20, raw.Length);
             }
         }
+
+        [Fact]
+        public void RawAndDecodedFilesAreCutAtMaxFileSize()
+        {
+            using (Harness h = new Harness())
+            {
+                byte[] image = new byte[0x40];
+                System.Text.Encoding.ASCII.GetBytes("n=%d").CopyTo(image, 0x10);
+                MainDlg.fileName[0] = h.Write("ARMROM.trace", image);
+                byte[] frame = Frames.Frame(1, 0x20, 0x10, new byte[] { 1, 0x10, 0, 0, 0 }.Concat(new byte[180]).ToArray());
+                string fifo = Path.Combine(h.Dir, "usb-fifo");
+                System.Diagnostics.Process.Start("mkfifo", fifo).WaitForExit();
+                Environment.CurrentDirectory = h.Dir;
+                Environment.SetEnvironmentVariable("DWC_USB_DEVICE", fifo);
+                ((SettingsDlg)Harness.Get(typeof(MainDlg), "ProgProperties")).maxFileSizeTextBox.Text = "1";
+                h.Dlg.BDecodeFromUsb = true;
+                h.Dlg.BShowLogs = false;
+                SettingsDlg.StartEnable = true;
+                // 5600 frames of 193 bytes, with their time bytes, pass 1 MB on the way; the pause
+                // puts the cut in a later second than the start, so the new files get new names.
+                h.Write("part1", Enumerable.Repeat(frame, 100).SelectMany(f => f).ToArray());
+                h.Write("part2", Enumerable.Repeat(frame, 5500).SelectMany(f => f).ToArray());
+                System.Diagnostics.Process device = System.Diagnostics.Process.Start("sh", "-c \"(cat part1; sleep 1.2; cat part2) > usb-fifo\"");
+
+                Harness.Click(h.Dlg, "StartButton_Click");
+                for (int i = 0; i < 600 && (!device.HasExited || Directory.GetFiles(h.Dir, "*.log").Length < 2); i++)
+                {
+                    System.Threading.Thread.Sleep(50);
+                    Harness.Pump();
+                }
+                Harness.Click(h.Dlg, "StartButton_Click");
+
+                string[] raw = Directory.GetFiles(h.Dir, "*.bin").OrderBy(f => new FileInfo(f).Length).ToArray();
+                Assert.Equal(2, raw.Length);
+                Assert.True(new FileInfo(raw[1]).Length > 1048576);
+                Assert.Equal(new byte[] { 0x7E, 0xFE, 0x7E, 193 }, File.ReadAllBytes(raw[0]).Take(4).ToArray());
+                Assert.Equal(2, Directory.GetFiles(h.Dir, "*.log").Length);
+            }
+        }
     }
 }
