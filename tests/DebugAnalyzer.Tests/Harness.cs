@@ -105,13 +105,13 @@ namespace DebugAnalyzer.Tests
         }
 
         /// <summary>
-        /// Decodes a saved capture the way Start does in "Decode From File" mode.
+        /// Decodes saved captures as a user does: "Decode From File", Start, pick the files.
         /// </summary>
         public void DecodeFile(string path)
         {
             Dlg.BDecodeFromFile = true;
-            Set(typeof(MainDlg), "binFileName", path);
-            Dlg.ReStartDecoder();
+            SettingsDlg.StartEnable = true;
+            AnswerDialog(path, () => Click(Dlg, "StartButton_Click"));
             Pump();
         }
 
