@@ -61,9 +61,7 @@ namespace DebugAnalyzer.Tests
             string dir = Path.Combine(Path.GetTempPath(), "da-" + Guid.NewGuid().ToString("N"));
             string output = Path.Combine(dir, "out");
             Directory.CreateDirectory(dir);
-            byte[] image = new byte[0x40];
-            System.Text.Encoding.ASCII.GetBytes("count=%u").CopyTo(image, 0x10);
-            File.WriteAllBytes(Path.Combine(dir, "ARMROM.trace"), image);
+            Frames.RomTrace(dir, "count=%u");
             string config = Path.Combine(ProgramDir, "default.cfg");
             File.Delete(config);
             string port = Path.Combine(dir, "ttyUSB0");

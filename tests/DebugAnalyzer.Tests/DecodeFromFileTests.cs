@@ -10,22 +10,13 @@ namespace DebugAnalyzer.Tests
 {
     public class DecodeFromFileTests
     {
-        static string TraceImage(string dir)
-        {
-            byte[] image = new byte[0x40];
-            System.Text.Encoding.ASCII.GetBytes("val=%d hex=%x").CopyTo(image, 0x10);
-            string path = Path.Combine(dir, "ARMROM.trace");
-            File.WriteAllBytes(path, image);
-            return path;
-        }
-
         [Fact]
         public void CaptureDecodesToLogListSnoopAndInjection()
         {
             using (Harness h = new Harness())
             using (UdpClient analyser = new UdpClient(new IPEndPoint(IPAddress.Loopback, EllisysInjection.EllisysInjectionUtil.AnalyzerPort)))
             {
-                MainDlg.fileName[0] = TraceImage(h.Dir);
+                MainDlg.fileName[0] = Frames.RomTrace(h.Dir, "val=%d hex=%x");
                 MainDlg.fileName[8] = Frames.RomIndex(h.Dir);
                 h.Dlg.BSnoopFile = true;
                 h.Dlg.BEllisysInjection = true;

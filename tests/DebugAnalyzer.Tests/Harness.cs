@@ -192,6 +192,18 @@ namespace DebugAnalyzer.Tests
             return Frame(1, 0xF9, 0x00, data);
         }
 
+        /// <summary>
+        /// An ARMROM.trace image that holds one format string at offset 0x10.
+        /// </summary>
+        public static string RomTrace(string dir, string format)
+        {
+            byte[] image = new byte[0x40];
+            Encoding.ASCII.GetBytes(format).CopyTo(image, 0x10);
+            string path = Path.Combine(dir, "ARMROM.trace");
+            File.WriteAllBytes(path, image);
+            return path;
+        }
+
         public static string RomIndex(string dir)
         {
             string path = Path.Combine(dir, "ROMI.h");

@@ -13,9 +13,7 @@ namespace DebugAnalyzer.Tests
         {
             using (Harness h = new Harness())
             {
-                byte[] image = new byte[0x40];
-                System.Text.Encoding.ASCII.GetBytes("usb %d").CopyTo(image, 0x10);
-                MainDlg.fileName[0] = h.Write("ARMROM.trace", image);
+                MainDlg.fileName[0] = Frames.RomTrace(h.Dir, "usb %d");
                 byte[] frame = Frames.Frame(5, 0x20, 0x10, 1, 0x10, 0, 0, 0, 7, 0, 0, 0);
                 Environment.SetEnvironmentVariable("DWC_USB_DEVICE", h.Write("usb-device", frame));
                 h.Dlg.BDecodeFromUsb = true;
@@ -44,9 +42,7 @@ namespace DebugAnalyzer.Tests
         {
             using (Harness h = new Harness())
             {
-                byte[] image = new byte[0x40];
-                System.Text.Encoding.ASCII.GetBytes("n=%d").CopyTo(image, 0x10);
-                MainDlg.fileName[0] = h.Write("ARMROM.trace", image);
+                MainDlg.fileName[0] = Frames.RomTrace(h.Dir, "n=%d");
                 byte[] frame = Frames.Frame(1, 0x20, 0x10, new byte[] { 1, 0x10, 0, 0, 0 }.Concat(new byte[180]).ToArray());
                 string fifo = Path.Combine(h.Dir, "usb-fifo");
                 System.Diagnostics.Process.Start("mkfifo", fifo).WaitForExit();
