@@ -127,9 +127,10 @@ namespace DebugAnalyzer.Tests
             string[] fileOptions = new[] { "ar", "ri", "aa", "ap", "pi", "ae", "da", "du", "dv", "dp" }.SelectMany((o, i) => new[] { "-" + o, traces[i] }).ToArray();
             using (Harness h = StartWith(dir, new[] { "-df", "false", "-rf", "false", "-ln", "false", "-sn", "false", "-ts", "false", "-it", "false",
                 "-sf", "false", "-ei", "false", "-se", "false", "-sl", "false", "-rt", "false", "-so", "1", "-lt", "2", "-sp", "COM9",
-                "-br", "115200", "-pr", "Even", "-sb", "Two", "-fc", "RequestToSend", "-ce", "false", "-ud", "true" }.Concat(fileOptions).ToArray()))
+                "-br", "115200", "-pr", "Even", "-sb", "Two", "-fc", "RequestToSend", "-ce", "false", "-ud", "true", "-j0" }.Concat(fileOptions).ToArray()))
             {
                 MainDlg d = h.Dlg;
+                Assert.False(d.ShowInTaskbar);
                 Assert.True(d.BDecodeFromUsb && !d.BDecodeFromSerial);
                 Assert.False(d.BDecodedFile || d.BRawFile || d.BLineNumber || d.BSeqNumber || d.BTimeStamp || d.BInternalTime);
                 Assert.False(d.BSnoopFile || d.BEllisysInjection || d.BWindowsDebug || d.BShowLogs || d.BRealtimeDecode);
