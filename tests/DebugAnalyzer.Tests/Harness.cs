@@ -17,6 +17,15 @@ namespace DebugAnalyzer.Tests
         public readonly MainDlg Dlg;
         public readonly string Dir;
 
+        /// <summary>
+        /// Mono's file dialogs fall back to the desktop folder and stop on a message when it is
+        /// missing, as it is on a bare machine.
+        /// </summary>
+        static Harness()
+        {
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory));
+        }
+
         public Harness(params string[] args)
         {
             Dir = Path.Combine(Path.GetTempPath(), "da-" + Guid.NewGuid().ToString("N"));

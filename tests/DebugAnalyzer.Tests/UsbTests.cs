@@ -46,7 +46,6 @@ namespace DebugAnalyzer.Tests
                 byte[] frame = Frames.Frame(1, 0x20, 0x10, new byte[] { 1, 0x10, 0, 0, 0 }.Concat(new byte[180]).ToArray());
                 string fifo = Path.Combine(h.Dir, "usb-fifo");
                 System.Diagnostics.Process.Start("mkfifo", fifo).WaitForExit();
-                Environment.CurrentDirectory = h.Dir;
                 Environment.SetEnvironmentVariable("DWC_USB_DEVICE", fifo);
                 ((SettingsDlg)Harness.Get(typeof(MainDlg), "ProgProperties")).maxFileSizeTextBox.Text = "1";
                 h.Dlg.BDecodeFromUsb = true;
@@ -54,9 +53,9 @@ namespace DebugAnalyzer.Tests
                 SettingsDlg.StartEnable = true;
                 // 5600 frames of 193 bytes, with their time bytes, pass 1 MB on the way; the pause
                 // puts the cut in a later second than the start, so the new files get new names.
-                h.Write("part1", Enumerable.Repeat(frame, 100).SelectMany(f => f).ToArray());
-                h.Write("part2", Enumerable.Repeat(frame, 5500).SelectMany(f => f).ToArray());
-                System.Diagnostics.Process device = System.Diagnostics.Process.Start("sh", "-c \"(cat part1; sleep 1.2; cat part2) > usb-fifo\"");
+                string part1 = h.Write("part1", Enumerable.Repeat(frame, 100).SelectMany(f => f).ToArray());
+                string part2 = h.Write("part2", Enumerable.Repeat(frame, 5500).SelectMany(f => f).ToArray());
+                System.Diagnostics.Process device = System.Diagnostics.Process.Start("sh", "-c \"(cat " + part1 + "; sleep 1.2; cat " + part2 + ") > " + fifo + "\"");
 
                 Harness.Click(h.Dlg, "StartButton_Click");
                 for (int i = 0; i < 600 && (!device.HasExited || Directory.GetFiles(h.Dir, "*.log").Length < 2); i++)
