@@ -887,6 +887,8 @@ namespace RalveTor
                             SetCaption("Idle - Debug Analyzer");
                         }
                     }
+                    // Every file's snoop frames go into the one capture file opened above.
+                    StoDecoderClass.CloseSnoopFile();
                     StartButton.Enabled = true;
                     StartButton.Text = "Start";
                 }

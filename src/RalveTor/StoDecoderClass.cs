@@ -1491,7 +1491,7 @@ namespace RalveTor
         /// <summary>
         /// Decodes a saved capture synchronously on the caller's thread, byte by byte. No shared
         /// buffer is involved, because bRealTime is false. EndOfStreamException is the normal end
-        /// and closes the log, the input and the snoop file. In finally the trace image is marked
+        /// and closes the log and the input; the caller closes the snoop file. In finally the trace image is marked
         /// for reload on the next run.
         /// </summary>
         public void StoFileDecoderStart(FileStream inputFile, MainDlg instance, bool useLogFile, string binName,
@@ -1533,8 +1533,6 @@ namespace RalveTor
                 {
                     inputFile.Close();
                 }
-
-                CloseSnoopFile();
 
                 return;
             }
@@ -1641,7 +1639,7 @@ namespace RalveTor
         /// The snoop stream is closed only when the file exists and _lopen reports HFILE_ERROR for
         /// a share-deny-none open.
         /// </summary>
-        private static void CloseSnoopFile()
+        internal static void CloseSnoopFile()
         {
             if (File.Exists(btsnoop.BtSnoopPathProp) && _lopen(btsnoop.BtSnoopPathProp, OF_READWRITE | OF_SHARE_DENY_NONE) == HFILE_ERROR)
             {

@@ -60,5 +60,24 @@ namespace DebugAnalyzer.Tests
                 Assert.Equal(new byte[] { 0x81, 0x84, 0x82, 0x0E, 0x04, 0x01, 0x03, 0x0C, 0x00 }, evt.Skip(19).ToArray());
             }
         }
+
+        [Fact]
+        public void CapturesPickedTogetherWriteAllSnoopRecordsIntoOneFile()
+        {
+            using (Harness h = new Harness())
+            {
+                h.Dlg.BSnoopFile = true;
+                byte[] capture = Frames.Capture(
+                    Frames.Frame(1, 0x20, 0x24, 0, 4, 0, 0x01, 0x03, 0x0C, 0x00),
+                    Frames.Frame(2, 0x20, 0x2C, 0, 7, 0, 0x04, 0x0E, 0x04, 0x01, 0x03, 0x0C, 0x00));
+
+                h.DecodeFile(h.Write("a.bin", capture), h.Write("b.bin", capture));
+
+                Assert.DoesNotContain(h.Lines(), l => l.Contains("ERROR"));
+                Assert.True(File.Exists(Path.Combine(h.Dir, "File_Decode_b.bin.log")));
+                byte[] snoop = File.ReadAllBytes(Directory.GetFiles(h.Dir, "btsnoop_*.cfa").Single());
+                Assert.Equal(16 + 2 * (28 + 31), snoop.Length);
+            }
+        }
     }
 }

@@ -114,13 +114,34 @@ namespace DebugAnalyzer.Tests
         }
 
         /// <summary>
-        /// Decodes saved captures as a user does: "Decode From File", Start, pick the files.
+        /// Decodes saved captures as a user does: "Decode From File", Start, pick the files (several
+        /// of the test's folder in the dialog's file list, once the folder is open).
         /// </summary>
-        public void DecodeFile(string path)
+        public void DecodeFile(params string[] paths)
         {
             Dlg.BDecodeFromFile = true;
             SettingsDlg.StartEnable = true;
-            AnswerDialog(path, () => Click(Dlg, "StartButton_Click"));
+            if (paths.Length > 1)
+            {
+                Timer timer = new Timer { Interval = 300 };
+                timer.Tick += (s, e) =>
+                {
+                    Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
+                    ListView files = dialog == null ? null : dialog.Controls.OfType<ListView>().First();
+                    if (files == null || !files.Items.Cast<ListViewItem>().Any(i => i.Text == Path.GetFileName(paths[0])))
+                    {
+                        return;
+                    }
+                    timer.Stop();
+                    foreach (ListViewItem item in files.Items)
+                    {
+                        item.Selected = paths.Contains(Path.Combine(Dir, item.Text));
+                    }
+                    dialog.Controls.OfType<Button>().First(b => b.Text == "Open").PerformClick();
+                };
+                timer.Start();
+            }
+            AnswerDialog(paths.Length > 1 ? Dir : paths[0], () => Click(Dlg, "StartButton_Click"));
             Pump();
         }
 
