@@ -1783,7 +1783,10 @@ namespace RalveTor
 
         private void IxtanexLogoPictureBox_Click(object sender, EventArgs e)
         {
-
+            using (AboutForm aboutForm = new AboutForm())
+            {
+                aboutForm.ShowDialog(this);
+            }
         }
 
         private void ARMOutputListBox_SelectedIndexChanged(object sender, EventArgs e)

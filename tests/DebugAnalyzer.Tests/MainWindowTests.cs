@@ -168,6 +168,29 @@ namespace DebugAnalyzer.Tests
         }
 
         [Fact]
+        public void LogoClickShowsAboutBox()
+        {
+            using (Harness h = new Harness())
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                string shown = null;
+                timer.Tick += (s, e) =>
+                {
+                    Form about = Application.OpenForms.OfType<AboutForm>().FirstOrDefault();
+                    if (about != null)
+                    {
+                        timer.Stop();
+                        shown = about.Text;
+                        about.Close();
+                    }
+                };
+                timer.Start();
+                Harness.Click(h.Dlg, "IxtanexLogoPictureBox_Click");
+                Assert.Equal("About", shown);
+            }
+        }
+
+        [Fact]
         public void PortListRefillsOnDropDown()
         {
             string port = "/dev/ttyUSB" + new System.Random().Next(100, 999);
