@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
+using Microsoft.Win32;
 using RalveTor;
 using Xunit;
 
@@ -78,6 +79,35 @@ namespace DebugAnalyzer.Tests
                 byte[] snoop = File.ReadAllBytes(Directory.GetFiles(h.Dir, "btsnoop_*.cfa").Single());
                 Assert.Equal(16 + 2 * (28 + 31), snoop.Length);
             }
+        }
+
+        static string[] BlueApiLines()
+        {
+            using (Harness h = new Harness())
+            {
+                MainDlg.fileName[8] = Frames.RomIndex(h.Dir);
+                h.DecodeFile(h.Write("blueapi.bin", Frames.Capture(Frames.Frame(0x10, 0x03, 0x90, 0x03, 0, 0, 0, 0, 0x12, 0x05, 0x01))));
+                return h.Lines().Where(l => l.Contains("MODULE_BLUEAPI")).ToArray();
+            }
+        }
+
+        [Fact]
+        public void BlueApiMessagesDecodeOnlyWhileTheRegistrySwitchIsOpen()
+        {
+            try
+            {
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey("SOFTWARE\\BlueAPILogSwitch"))
+                {
+                    key.SetValue("BlueAPILogSwitch", "BlueAPILogOpen");
+                }
+                Assert.EndsWith("[MODULE_BLUEAPI]blueAPI_EventDisconnectMDLReq: local_MDL_ID: 0x1200 cause: 0x0005(blueAPI_CauseInvalidState)",
+                    Assert.Single(BlueApiLines()));
+            }
+            finally
+            {
+                Registry.LocalMachine.DeleteSubKeyTree("SOFTWARE\\BlueAPILogSwitch", false);
+            }
+            Assert.Empty(BlueApiLines());
         }
     }
 }
