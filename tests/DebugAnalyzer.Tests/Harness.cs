@@ -121,9 +121,9 @@ namespace DebugAnalyzer.Tests
         {
             Dlg.BDecodeFromFile = true;
             SettingsDlg.StartEnable = true;
+            Timer timer = new Timer { Interval = 300 };
             if (paths.Length > 1)
             {
-                Timer timer = new Timer { Interval = 300 };
                 timer.Tick += (s, e) =>
                 {
                     Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "DialogForm");
@@ -142,6 +142,7 @@ namespace DebugAnalyzer.Tests
                 timer.Start();
             }
             AnswerDialog(paths.Length > 1 ? Dir : paths[0], () => Click(Dlg, "StartButton_Click"));
+            timer.Dispose();
             Pump();
         }
 
