@@ -46,7 +46,8 @@ namespace DebugAnalyzer
             // value.
             try
             {
-                for (int k = 0; k < cmdArgs.Length; k++)
+                // Each case advances k itself: past the option, and past its value when it has one.
+                for (int k = 0; k < cmdArgs.Length; )
                 {
                     loopRun = k;
                     int index = 0;
@@ -89,7 +90,7 @@ namespace DebugAnalyzer
                             k = index;
                             break;
                         case "-ln":
-                            decoderCheckOutput(cmdArgs, k, Convert.ToBoolean(mainParamDict["isSaveLineNumber"]), out selectedParam, out index);
+                            decoderCheckOutput(cmdArgs, k, Convert.ToBoolean(mainParamDict["isShowLineNumber"]), out selectedParam, out index);
                             cmdMainParamDict.Add("isShowLineNumber", selectedParam.ToString());
                             k = index;
                             break;

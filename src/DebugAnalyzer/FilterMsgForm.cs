@@ -119,14 +119,13 @@ namespace DebugAnalyzer
 
         private void listView_Filter_Msg_KeyDown(object sender, KeyEventArgs e)
         {
-            // Only the last selected item ends up on the clipboard, because each pass overwrites
-            // strMessages.
+            // Every selected item goes to the clipboard, each ending with CRLF.
             if (e.KeyCode == Keys.C && e.Control)
             {
                 string strMessages = "";
                 foreach (var item in FilterMsglistView.SelectedItems)
                 {
-                    strMessages = ((ListViewItem)item).Text + "\r\n";
+                    strMessages += ((ListViewItem)item).Text + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(strMessages))
                 {
@@ -166,8 +165,9 @@ namespace DebugAnalyzer
                 }
                 catch (Exception ex)
                 {
-                    // A failure while saving is only traced; the user is not told.
+                    // A failure while saving is traced and shown to the user.
                     Trace.TraceError(String.Format("{0} listView_Filter_Msg_KeyDown Exception: {1}", DateTime.Now.ToLocalTime().ToString(), ex.Message));
+                    MessageBox.Show(this, "Save failed: " + ex.Message, "Error", MessageBoxButtons.OK);
                 }
             }
         }
@@ -205,6 +205,7 @@ namespace DebugAnalyzer
             catch (Exception ex)
             {
                 Trace.TraceError(String.Format("{0} SaveFilterLogButton_Click Exception: {1}", DateTime.Now.ToLocalTime().ToString(), ex.Message));
+                MessageBox.Show(this, "Save failed: " + ex.Message, "Error", MessageBoxButtons.OK);
             }
         }
 

@@ -30,10 +30,13 @@ InitializeUI();
 private class UpdateUIEventArgs : EventArgs
 {
 public bool BStartOrEnd { get; set; }
+// What the filter tool or the run reported when it failed; empty when it succeeded.
+public string ErrorText { get; set; }
 
-public UpdateUIEventArgs(bool status)
+public UpdateUIEventArgs(bool status, string errorText = "")
 {
 this.BStartOrEnd = status;
+this.ErrorText = errorText;
 }
 }
 private event EventHandler<UpdateUIEventArgs> UpdateUIEvent;
@@ -72,9 +75,13 @@ if (e.BStartOrEnd)
 {
 filterLogLabel.Text = "Filtering... Please do not close this form...";
 }
-else
+else if (e.ErrorText.Length == 0)
 {
 filterLogLabel.Text = "Filter Complete";
+}
+else
+{
+filterLogLabel.Text = "Filter Failed: " + e.ErrorText;
 }
 
 // Disables the Filter button while a run is active so a second run cannot start.
@@ -157,15 +164,20 @@ return;
 // Raised from the worker thread; the handler marshals it to the UI thread itself.
 UpdateUIEvent?.Invoke(this, new UpdateUIEventArgs(true));
 m_bFiltering = true;
+string errorText = string.Empty;
+try
+{
+// The text boxes belong to the UI thread, so they are read and written there.
+string[] boxTexts = (string[])this.Invoke(new Func<string[]>(() => new string[] { outputDirTextBox.Text, logFolderTextBox.Text, excelFilePathTextBox.Text }));
 
 //param: 输出文件夹路径
-string filterLogDirPath = outputDirTextBox.Text;
+string filterLogDirPath = boxTexts[0];
 // Falls back to the log folder when the output folder is empty or missing, and saves that choice
 // to the ini file at once.
 if (filterLogDirPath.Length == 0 || false == Directory.Exists(filterLogDirPath))
 {
-filterLogDirPath = logFolderTextBox.Text;
-outputDirTextBox.Text = filterLogDirPath;
+filterLogDirPath = boxTexts[1];
+this.BeginInvoke(new Action(() => outputDirTextBox.Text = filterLogDirPath));
 IniFileManager.WriteIniItem("LogFilterParams", "FilterDirPath", filterLogDirPath, Program.defaultIniFilePath);
 Trace.TraceInformation("{0}: Output directory: {1}.", DateTime.Now.ToLocalTime().ToString(), filterLogDirPath);
 }
@@ -177,7 +189,7 @@ RedirectStandardOutput = true, //重定向
 RedirectStandardError = true,//重定向
 UseShellExecute = false,//不启用
 CreateNoWindow = true,
-Arguments = string.Format("-i {0} -f {1} -o {2}", QuoteArgument(excelFilePathTextBox.Text),
+Arguments = string.Format("-i {0} -f {1} -o {2}", QuoteArgument(boxTexts[2]),
 logFilesPath,
 QuoteArgument(filterLogDirPath))
 };
@@ -186,13 +198,30 @@ QuoteArgument(filterLogDirPath))
 using (Process proc = Process.Start(info))
 {
 // Reads stderr to the end, which blocks this background thread until the tool closes that stream.
-// Both streams are redirected, but only stderr is read here.
-proc.StandardError.ReadToEnd();
+// stdout is drained on its own task meanwhile, so a tool that fills that pipe cannot block.
+Task<string> output = proc.StandardOutput.ReadToEndAsync();
+string error = proc.StandardError.ReadToEnd();
+proc.WaitForExit();
+output.Wait();
+if (proc.ExitCode != 0 || error.Trim().Length > 0)
+{
+errorText = string.Format("exit code {0}. {1}", proc.ExitCode, error.Trim());
+}
+}
+}
+catch (Exception ex)
+{
+// A failed start or control access ends the run here, so the flag and the button are reset below.
+errorText = ex.Message;
+}
+if (errorText.Length > 0)
+{
+Trace.TraceError("{0}: log_filter.exe failed: {1}.", DateTime.Now.ToLocalTime().ToString(), errorText);
 }
 
 // Runs after the tool's stderr has closed, so the label and the Filter button reflect completion
 // only then.
-UpdateUIEvent?.Invoke(this, new UpdateUIEventArgs(false));
+UpdateUIEvent?.Invoke(this, new UpdateUIEventArgs(false, errorText));
 m_bFiltering = false;
 }
 

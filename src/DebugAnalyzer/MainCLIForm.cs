@@ -61,6 +61,7 @@ namespace DebugAnalyzer
                 seperateSaveCheckBox.Checked = Convert.ToBoolean(paramsDict["SeperatedSave"]);
                 cmdSuffixComboBox.SelectedIndex = int.Parse(paramsDict["CmdSuffix"]);
                 cliLineNoCheckBox.Checked = Convert.ToBoolean(paramsDict["CLIShowLineNumber"]);
+                mainCliMaxLineTextBox.Text = paramsDict["MainCLIMaxLines"];
             }
             catch
             {
@@ -143,8 +144,10 @@ namespace DebugAnalyzer
                 {
                     // The selected length is removed from the end of the buffer, not at the
                     // selection's position, so the buffer only tracks the box when the selection
-                    // ends at the last typed character.
-                    txCmdCharList.RemoveRange(txCmdCharList.Count - txCmdTextBox.SelectedText.Length, txCmdTextBox.SelectedText.Length);
+                    // ends at the last typed character. A selection reaching into earlier command
+                    // lines removes the whole buffer.
+                    int removeLength = Math.Min(txCmdTextBox.SelectedText.Length, txCmdCharList.Count);
+                    txCmdCharList.RemoveRange(txCmdCharList.Count - removeLength, removeLength);
                 }
                 else if(txCmdCharList.Count != 0)
                 {
@@ -173,7 +176,13 @@ namespace DebugAnalyzer
                 string pasteString = Clipboard.GetText();
                 if (pasteString.Length > 0)
                 {
-                    txCmdCharList.AddRange(pasteString);
+                    // The box pastes at the caret over the selection, so the buffer, the end of
+                    // the box, takes the text at the same place.
+                    int bufferStart = txCmdTextBox.TextLength - txCmdCharList.Count;
+                    int removeStart = Math.Max(txCmdTextBox.SelectionStart, bufferStart);
+                    int removeEnd = Math.Max(txCmdTextBox.SelectionStart + txCmdTextBox.SelectionLength, bufferStart);
+                    txCmdCharList.RemoveRange(removeStart - bufferStart, removeEnd - removeStart);
+                    txCmdCharList.InsertRange(removeStart - bufferStart, pasteString);
                 }
             }
             else if (e.KeyChar == ('C' - 'A' + 1)) // Copy Ctrl + C
@@ -379,11 +388,15 @@ namespace DebugAnalyzer
             {
                 int cursorPos = txCmdTextBox.SelectionStart;
                 string sourceStr = txCmdTextBox.Text;
-                // The clipboard text is inserted at the caret in the box, but it is appended to
-                // the end of the buffer, whatever the caret position.
+                // The buffer is the end of the box, so the selected part of it is replaced by the
+                // clipboard text at the caret, as in the box.
+                int bufferStart = sourceStr.Length - txCmdCharList.Count;
+                int removeStart = Math.Max(txCmdTextBox.SelectionStart, bufferStart);
+                int removeEnd = Math.Max(txCmdTextBox.SelectionStart + txCmdTextBox.SelectionLength, bufferStart);
+                txCmdCharList.RemoveRange(removeStart - bufferStart, removeEnd - removeStart);
+                txCmdCharList.InsertRange(removeStart - bufferStart, Clipboard.GetText());
                 sourceStr = sourceStr.Remove(txCmdTextBox.SelectionStart, txCmdTextBox.SelectionLength);
                 sourceStr = sourceStr.Insert(txCmdTextBox.SelectionStart, Clipboard.GetText());
-                txCmdCharList.AddRange(Clipboard.GetText());
                 txCmdTextBox.Text = sourceStr;
                 txCmdTextBox.SelectionStart = cursorPos + Clipboard.GetText().Length;
             }

@@ -4,6 +4,7 @@
  * here. The program's App.config maps kernel32.dll to this library (libkernel32.so), which the
  * build compiles beside the program.
  */
+#include <dirent.h>
 #include <errno.h>
 #include <fcntl.h>
 #include <pthread.h>
@@ -11,6 +12,7 @@
 #include <stdint.h>
 #include <stdlib.h>
 #include <string.h>
+#include <sys/stat.h>
 #include <unistd.h>
 
 #define CTRL_C_EVENT 0
@@ -116,10 +118,32 @@ int SetConsoleCtrlHandler(ctrl_handler handler, int add)
     return ok;
 }
 
+/* Windows refuses an open for writing while another handle holds the file without sharing it for
+ * writing, as the program's own streams do. Here any descriptor of this process on the same file
+ * counts as such a handle; other processes are not seen. */
+static int held_in_process(const char *path)
+{
+    struct stat target, other;
+    struct dirent *entry;
+    DIR *fds;
+    int held = 0;
+    if (stat(path, &target) != 0 || (fds = opendir("/proc/self/fd")) == NULL) {
+        return 0;
+    }
+    while (!held && (entry = readdir(fds)) != NULL) {
+        int fd = atoi(entry->d_name);
+        if (entry->d_name[0] != '.' && fd != dirfd(fds) && fstat(fd, &other) == 0) {
+            held = other.st_dev == target.st_dev && other.st_ino == target.st_ino;
+        }
+    }
+    closedir(fds);
+    return held;
+}
+
 /* Opens an existing file as Windows' _lopen does: the low two bits of the mode choose read (0),
  * write (1) or both (2), the share bits are ignored, and '\' separates folders. Returns the
- * handle, or -1 (HFILE_ERROR). */
-intptr_t _lopen(const char *path, int mode)
+ * 32-bit HFILE, or -1 (HFILE_ERROR). */
+int _lopen(const char *path, int mode)
 {
     static const int access_modes[] = { O_RDONLY, O_WRONLY, O_RDWR, O_RDWR };
     char *unix_path = strdup(path);
@@ -132,7 +156,7 @@ intptr_t _lopen(const char *path, int mode)
             *p = '/';
         }
     }
-    fd = open(unix_path, access_modes[mode & 3]);
+    fd = (mode & 3) != 0 && held_in_process(unix_path) ? -1 : open(unix_path, access_modes[mode & 3]);
     free(unix_path);
     return fd;
 }

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using DebugAnalyzer.Presenters;
 using RalveTor;
 using Xunit;
 
@@ -33,6 +34,26 @@ namespace DebugAnalyzer.Tests
                 Assert.Equal(115200, settings.ObtainBaudrate());
                 Assert.False(h.Dlg.BRawFile);
                 Assert.Equal(new Size(900, 600), h.Dlg.Size);
+
+                h.Dlg.WindowState = FormWindowState.Maximized;
+                SettingsDlgPresenter.SaveSettingsDlgParameters();
+                MainDlgPresenter.SaveMainDlgParameters();
+                Assert.Contains("WndWidth,900", File.ReadAllLines(Harness.ConfigFile));
+            }
+        }
+
+        [Fact]
+        public void DefaultCfgWithABrokenLineIsRewrittenAndAMissingOneIsNotMadeByTheMainSave()
+        {
+            File.WriteAllLines(Harness.ConfigFile, new[] { "Baud,115200", "broken" });
+            using (Harness h = new Harness())
+            {
+                SettingsDlgPresenter.SaveSettingsDlgParameters();
+                Assert.StartsWith("Port,", File.ReadAllLines(Harness.ConfigFile)[0]);
+
+                File.Delete(Harness.ConfigFile);
+                MainDlgPresenter.SaveMainDlgParameters();
+                Assert.False(File.Exists(Harness.ConfigFile));
             }
         }
 
@@ -83,6 +104,24 @@ namespace DebugAnalyzer.Tests
                 string keyed = Path.Combine(h.Dir, "filter-keys.log");
                 Harness.AnswerDialog(keyed, () => Harness.Call(filter, "listView_Filter_Msg_KeyDown", rows, new KeyEventArgs(Keys.Control | Keys.S)));
                 Assert.Equal(File.ReadAllText(saved), File.ReadAllText(keyed));
+
+                string shown = null;
+                using (Timer timer = new Timer { Interval = 300 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                        if (message != null)
+                        {
+                            timer.Stop();
+                            shown = message.Text;
+                            message.Close();
+                        }
+                    };
+                    timer.Start();
+                    Harness.AnswerDialog("/proc/filter.log", () => Harness.Click(filter, "SaveFilterLogButton_Click"));
+                }
+                Assert.Equal("Error", shown);
             }
         }
 

@@ -21,10 +21,11 @@ namespace DebugAnalyzer.Models
 
         /// <summary>
         /// _lopen is used only to probe whether default.cfg can be opened for read/write; the
-        /// returned handle is closed at once before managed streams reopen the file.
+        /// returned handle is closed at once before managed streams reopen the file. It returns a
+        /// 32-bit HFILE, widened to a handle by the callers.
         /// </summary>
         [DllImport("kernel32.dll")]
-        public static extern IntPtr _lopen(string lpPathName, int iReadWrite);
+        public static extern int _lopen(string lpPathName, int iReadWrite);
         [DllImport("kernel32.dll")]
         public static extern bool CloseHandle(IntPtr hObject);
 
@@ -155,14 +156,15 @@ namespace DebugAnalyzer.Models
             string fileName = Program.ExecutePath + "\\default.cfg";
             // Saving is skipped entirely when default.cfg is missing or cannot be opened, for
             // example while another process holds it locked.
-            IntPtr ptrOpenResult = _lopen(fileName, OF_READWRITE | OF_SHARE_DENY_NONE);
+            IntPtr ptrOpenResult = new IntPtr(_lopen(fileName, OF_READWRITE | OF_SHARE_DENY_NONE));
 
             if (ptrOpenResult != HFILE_ERROR)//If exist default.cfg file
             {
                 CloseHandle(ptrOpenResult);
+                StreamWriter fs = null;
                 try
                 {
-                    StreamWriter fs = new StreamWriter(new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write));
+                    fs = new StreamWriter(new FileStream(fileName, FileMode.OpenOrCreate, FileAccess.Write));
                     // Main dialog lines are appended after the settings lines, so
                     // SaveSettingDlgConfig must run first to truncate the file; calling this alone
                     // grows the file with duplicate keys.
@@ -232,6 +234,18 @@ namespace DebugAnalyzer.Models
                                 SaveOneProperty("WndX", mainDlg.FormLocation.X.ToString(CultureInfo.InvariantCulture), fs);
                                 SaveOneProperty("WndY", mainDlg.FormLocation.Y.ToString(CultureInfo.InvariantCulture), fs);
                             }
+                            else
+                            {
+                                // The settings save has rewritten the file, so the bounds read from
+                                // it are written back and kept.
+                                foreach (string key in new string[] { "WndHeight", "WndWidth", "WndX", "WndY" })
+                                {
+                                    if (mainCfgPair.ContainsKey(key))
+                                    {
+                                        SaveOneProperty(key, mainCfgPair[key], fs);
+                                    }
+                                }
+                            }
 
                             fs.Close();
                         }
@@ -244,6 +258,13 @@ namespace DebugAnalyzer.Models
                     DebugAnalyser.Common.CommonClass.delegateDic[CmdLineOperation.CmdWithUI](
                             "SaveMainDlgConfigToFile has error!!!!", "");
                 }
+                finally
+                {
+                    if (fs != null)
+                    {
+                        fs.Close();
+                    }
+                }
             }
         }
 
@@ -254,7 +275,7 @@ namespace DebugAnalyzer.Models
             // only if it can be opened for read/write.
             if (File.Exists(fileName))
             {
-                IntPtr ptrOpenResult = _lopen(fileName, OF_READWRITE | OF_SHARE_DENY_NONE);
+                IntPtr ptrOpenResult = new IntPtr(_lopen(fileName, OF_READWRITE | OF_SHARE_DENY_NONE));
 
                 if (ptrOpenResult != HFILE_ERROR)
                 {
@@ -273,13 +294,14 @@ namespace DebugAnalyzer.Models
 
         private static void SaveSettingCfgOperation(ISettingsDlg settingDlg, string cfgName)
         {
+            TextWriter tw = null;
             try
             {
                 if (settingDlg != null)
                 {
                     // This StreamWriter overwrites the file, so settings lines always come first
                     // and the main dialog lines are appended after them.
-                    TextWriter tw = new StreamWriter(cfgName);
+                    tw = new StreamWriter(cfgName);
                     SaveOneProperty("Port", settingDlg.TextPort, tw);
                     SaveOneProperty("Baud", settingDlg.TextBaudRate, tw);
                     SaveOneProperty("Stop", settingDlg.TextStopBits, tw);
@@ -309,6 +331,13 @@ namespace DebugAnalyzer.Models
             {
                 DebugAnalyser.Common.CommonClass.delegateDic[CmdLineOperation.CmdWithUI](
     "SaveSettingDlgConfigToFile has error!!!!", "");
+            }
+            finally
+            {
+                if (tw != null)
+                {
+                    tw.Close();
+                }
             }
         }
 
@@ -357,6 +386,7 @@ namespace DebugAnalyzer.Models
                 }
                 catch (Exception)
                 {
+                    sr.Close();
                     Trace.TraceError("ReadMainDlgConfig has errors!!!");
                 }
             }
@@ -368,8 +398,8 @@ namespace DebugAnalyzer.Models
         /// </summary>
         private static void UpdateControl(IMainDlg view, Dictionary<string, string> pair)
         {
-            int wndX = 0;
-            int wndY = 0;
+            int wndX = view.FormLocation.X;
+            int wndY = view.FormLocation.Y;
             foreach (string key in pair.Keys)
             {
                 switch (key)
@@ -571,14 +601,13 @@ namespace DebugAnalyzer.Models
                 }
             }
             // Position is applied once after the loop so X and Y are set together. An overridden
-            // or missing coordinate becomes 0; for example, only WndY=180 gives (0,180).
+            // or missing coordinate keeps the window's current one.
             view.FormLocation = new System.Drawing.Point(wndX, wndY);
         }
 
         /// <summary>
-        /// Same read-then-append-defaults flow as ReadMainDlgConfig, but blank lines are skipped
-        /// and any error is swallowed silently. A missing file shows a warning and leaves the
-        /// dialog unchanged.
+        /// Same read-then-append-defaults flow as ReadMainDlgConfig, but blank lines are skipped. A
+        /// missing file shows a warning and leaves the dialog unchanged.
         /// </summary>
         public static void ReadSettingsDlgConfig(ISettingsDlg settingsView, string cfgFile)
         {
@@ -621,6 +650,8 @@ namespace DebugAnalyzer.Models
                 }
                 catch (Exception)
                 {
+                    sr.Close();
+                    Trace.TraceError("ReadSettingsDlgConfig has errors!!!");
                 }
             }
             else
