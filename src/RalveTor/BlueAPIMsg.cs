@@ -64,7 +64,7 @@ namespace RalveTor
             {
                 for (int i = 0; i < length; i++)
                 {
-                    str += bytes[i].ToString("{X2} ", CultureInfo.CurrentCulture);
+                    str += bytes[i].ToString("X2", CultureInfo.CurrentCulture) + " ";
                 }
             }
             return str;

@@ -450,14 +450,14 @@ namespace RalveTor
 
 
         /// <summary>
-        /// None of the header fields are byte-swapped here, so lengths and flags reach the file
-        /// little-endian. The timestamp is still swapped.
+        /// Lengths and flags are swapped, as in the other record writers, so they reach the file
+        /// big-endian.
         /// </summary>
         public void btsnoop_hci_message(byte[] array, int packetLength, int headerLength, int dir)
         {
-            frame.Length_of_origninal = (UInt32)(packetLength - headerLength);
-            frame.Length_of_included = (UInt32)(packetLength - headerLength);
-            frame.Flags = (UInt32)dir;
+            frame.Length_of_origninal = l_to_be((UInt32)(packetLength - headerLength));
+            frame.Length_of_included = l_to_be((UInt32)(packetLength - headerLength));
+            frame.Flags = l_to_be((UInt32)dir);
             frame.Drops = 0;
 
             BtSnoopStream.Write(frame.Length_of_origninal);

@@ -110,16 +110,17 @@ namespace RalveTor
 						TBtConReq gattRequest = new TBtConReq();
 						gattRequest.channel = BigEndianToLittleEndian16(array, 22);
 						gattRequest.frameSize = BigEndianToLittleEndian16(array, 24);
-						gattRequest.uuid = BigEndianToLittleEndian16(array, 24);
-						// bdType is one raw byte taken at index 25, not a 16-bit read.
-						gattRequest.gatt.pConPara.bdType = array[25];
-						gattRequest.gatt.pConPara.mtuSize = BigEndianToLittleEndian16(array, 24);
-						gattRequest.gatt.pConPara.scanInterval = BigEndianToLittleEndian16(array, 24);
-						gattRequest.gatt.pConPara.scanWindow = BigEndianToLittleEndian16(array, 24);
-						gattRequest.gatt.pConPara.connIntervalMin = BigEndianToLittleEndian16(array, 24);
-						gattRequest.gatt.pConPara.connIntervalMax = BigEndianToLittleEndian16(array, 24);
-						gattRequest.gatt.pConPara.connLatency = BigEndianToLittleEndian16(array, 24);
-						gattRequest.gatt.pConPara.supervisionTimeout = BigEndianToLittleEndian16(array, 24);
+						gattRequest.uuid = BigEndianToLittleEndian16(array, 26);
+						// bdType is one raw byte taken at index 28, not a 16-bit read; the 16-bit
+						// fields after it start at 30.
+						gattRequest.gatt.pConPara.bdType = array[28];
+						gattRequest.gatt.pConPara.mtuSize = BigEndianToLittleEndian16(array, 30);
+						gattRequest.gatt.pConPara.scanInterval = BigEndianToLittleEndian16(array, 32);
+						gattRequest.gatt.pConPara.scanWindow = BigEndianToLittleEndian16(array, 34);
+						gattRequest.gatt.pConPara.connIntervalMin = BigEndianToLittleEndian16(array, 36);
+						gattRequest.gatt.pConPara.connIntervalMax = BigEndianToLittleEndian16(array, 38);
+						gattRequest.gatt.pConPara.connLatency = BigEndianToLittleEndian16(array, 40);
+						gattRequest.gatt.pConPara.supervisionTimeout = BigEndianToLittleEndian16(array, 42);
 						gattOutPutString = string.Format(CultureInfo.CurrentCulture, " {0:d5} {1:yyyy-MM-dd}#{2:HH:mm:ss.fff} ",
 							StoDecoderClass.LineNumber,
 							DateTime.Now,
@@ -312,8 +313,9 @@ namespace RalveTor
 						gattOut.opCode = BigEndianToLittleEndian16(array, 18);
 						gattOut.offset = BigEndianToLittleEndian16(array, 20);
 						// The 32-bit value is stored as a pointer only to fill the struct field.
-						// It is never dereferenced, and it is cast back to int for printing.
-						gattOut.pBuffer = (byte*)BigEndianToLittleEndian32(array, 22);
+						// It is never dereferenced, and it is cast back to int for printing. It
+						// sits at 24, after two bytes of padding.
+						gattOut.pBuffer = (byte*)BigEndianToLittleEndian32(array, 24);
 						// Only opCodes 1 to 6 have names. Any other value is still printed, in
 						// hex, next to the error text.
 						if (gattOut.opCode == 1)
@@ -350,9 +352,9 @@ namespace RalveTor
 						TGATTAttribUpdateReq gattOut = new TGATTAttribUpdateReq();
 						gattOut.applHandle = BigEndianToLittleEndian16(array, 16);
 						// The 32-bit reads here take four bytes each, so reqHandle spans 20 to 23
-						// and serviceHandle spans 26 to 29.
+						// and serviceHandle spans 26 to 29; length lies between them.
 						gattOut.reqHandle = BigEndianToLittleEndian32(array, 20);
-						gattOut.length = BigEndianToLittleEndian16(array, 22);
+						gattOut.length = BigEndianToLittleEndian16(array, 24);
 						gattOut.pParam.serviceHandle = BigEndianToLittleEndian32(array, 26);
 						gattOut.pParam.attribIndex = BigEndianToLittleEndian16(array, 30);
 						gattOut.pParam.offset = BigEndianToLittleEndian16(array, 32);
@@ -382,7 +384,7 @@ namespace RalveTor
 							StoDecoderClass.LineNumber,
 							DateTime.Now,
 							DateTime.Now);
-						gattOutPutString += string.Format(CultureInfo.CurrentCulture, "GATT_ATTRIB_UPDATE_REQ: cid: 0x{0:x} applHandle: 0x{1:x} cause: 0x{2:x} length: 0x{3:x}",
+						gattOutPutString += string.Format(CultureInfo.CurrentCulture, "GATT_ATTRIB_READ_RESP: cid: 0x{0:x} applHandle: 0x{1:x} cause: 0x{2:x} length: 0x{3:x}",
 							gattOut.cid,
 							gattOut.applHandle,
 							gattOut.cause,

@@ -100,10 +100,10 @@ namespace RalveTor
 						// by byte in buffer order. They are never combined into a single number,
 						// so the least significant byte appears first.
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-							"HCI_CMD:Create Connection Command, opcode: 0x0405, len: 0x{0:x2}, BD_ADDR: 0x{1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2}, Packet_Type: 0x{7:x2} {8:x2}, Page_Scan_Repetition_Mode: 0x{9:x2}, Reserved: 0x{10:x2}, Clock_Offset: 0x{11:x2}, Allow_Role_Switch: 0x{12:x2} ",
+							"HCI_CMD:Create Connection Command, opcode: 0x0405, len: 0x{0:x2}, BD_ADDR: 0x{1:x2} {2:x2} {3:x2} {4:x2} {5:x2} {6:x2}, Packet_Type: 0x{7:x2} {8:x2}, Page_Scan_Repetition_Mode: 0x{9:x2}, Reserved: 0x{10:x2}, Clock_Offset: 0x{11:x2} {12:x2}, Allow_Role_Switch: 0x{13:x2} ",
 							paral, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10], printBuffer[paraPos + 0x14], printBuffer[paraPos + 0x18],
 							printBuffer[paraPos + 0x1C], printBuffer[paraPos + 0x20], printBuffer[paraPos + 0x24], printBuffer[paraPos + 0x28], printBuffer[paraPos + 0x2C],
-							printBuffer[paraPos + 0x30], printBuffer[paraPos + 0x34]);
+							printBuffer[paraPos + 0x30], printBuffer[paraPos + 0x34], printBuffer[paraPos + 0x38]);
 						break;
 					case 0x0006:
 						parse_cmd += string.Format(System.Globalization.CultureInfo.CurrentCulture,
@@ -1539,11 +1539,11 @@ namespace RalveTor
 				case 0x22:
 					// Only the first response entry is printed, whatever Num_Responses holds.
 					parse_event += string.Format(System.Globalization.CultureInfo.CurrentCulture,
-						"HCI_EVENT: Inquiry Result with RSSI Event , code: 0x22, len: 0x{0:x2}, Num_Responses: 0x{1:x2}, BD_ADDR[i]: 0x{2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}, Page_Scan_Repetition_Mode[i]: 0x{8:x2}, Reserved[i]: 0x{9:x2}, Class_of_Device[i]: 02x 0x{10:x2} {11:x2}, Clock_Offset[i]: 0x{12:x2} {13:x2}, RSSI[i]: 0x{14:x2} ",
+						"HCI_EVENT: Inquiry Result with RSSI Event , code: 0x22, len: 0x{0:x2}, Num_Responses: 0x{1:x2}, BD_ADDR[i]: 0x{2:x2} {3:x2} {4:x2} {5:x2} {6:x2} {7:x2}, Page_Scan_Repetition_Mode[i]: 0x{8:x2}, Reserved[i]: 0x{9:x2}, Class_of_Device[i]: 0x{10:x2} {11:x2} {12:x2}, Clock_Offset[i]: 0x{13:x2} {14:x2}, RSSI[i]: 0x{15:x2} ",
 						event_len, printBuffer[paraPos + 0x08], printBuffer[paraPos + 0x0C], printBuffer[paraPos + 0x10], printBuffer[paraPos + 0x14],
 						printBuffer[paraPos + 0x18], printBuffer[paraPos + 0x1C], printBuffer[paraPos + 0x20], printBuffer[paraPos + 0x24],
 						printBuffer[paraPos + 0x28], printBuffer[paraPos + 0x2C], printBuffer[paraPos + 0x30], printBuffer[paraPos + 0x34],
-						printBuffer[paraPos + 0x38], printBuffer[paraPos + 0x3C]);
+						printBuffer[paraPos + 0x38], printBuffer[paraPos + 0x3C], printBuffer[paraPos + 0x40]);
 					break;
 				case 0x23:
 					parse_event += string.Format(System.Globalization.CultureInfo.CurrentCulture,

@@ -437,11 +437,7 @@ namespace RalveTor
         //******************** HCI *******************/
         public const int HCI_ACT_REQ						    =  (HCI_TYPE+BM_ACTIVATE+REQUEST);
         public const int HCI_DEACT_REQ						    =  (HCI_TYPE+BM_DEACTIVATE+REQUEST);
-        /// <summary>
-        /// Uses BT_TYPE and RESPONSE, so the value is 0x80C1, equal to BTG_CON_RESP, and not a
-        /// value under HCI_TYPE.
-        /// </summary>
-        public const int HCI_DISC_REQ						    =  (BT_TYPE+BM_CONNECT+RESPONSE);
+        public const int HCI_DISC_REQ						    =  (HCI_TYPE+BM_DISCONNECT+REQUEST);
         public const int HCI_DATA_REQ						    =  (HCI_TYPE+BM_DATA+REQUEST);
         public const int HCI_CONFIGURATION_REQ				    =  (HCI_TYPE+BM_CONFIGURATION+REQUEST);
 
@@ -462,10 +458,7 @@ namespace RalveTor
         public const int LE_MESSAGE_REQ						    =  (BLE_TYPE+BM_LE_MESSAGE+REQUEST);
         public const int LE_MESSAGE_CONF					    =  (BLE_TYPE+BM_LE_MESSAGE+CONFIRMATION);
         public const int LE_MESSAGE_IND						    =  (BLE_TYPE+BM_LE_MESSAGE+INDICATION);
-        /// <summary>
-        /// Built with CONFIRMATION, so LE_MESSAGE_RESP has the same value as LE_MESSAGE_CONF.
-        /// </summary>
-        public const int LE_MESSAGE_RESP					    =  (BLE_TYPE+BM_LE_MESSAGE+CONFIRMATION);
+        public const int LE_MESSAGE_RESP					    =  (BLE_TYPE+BM_LE_MESSAGE+RESPONSE);
 
         // Device API Messages
          public const int DEVICE_DATA_GET_IND                   = SEC_TYPE + BM_DEVICE + INDICATION;

@@ -197,8 +197,8 @@ namespace RalveTor
 
         #region WinDebug 2.2
 
-        [DllImport("kernel32.dll", EntryPoint = "_lopen", CharSet = CharSet.Unicode)]
-        internal static extern IntPtr _lopen(string lpPathName, int iReadWrite);
+        [DllImport("kernel32.dll", EntryPoint = "_lopen", CharSet = CharSet.Ansi)]
+        internal static extern int _lopen(string lpPathName, int iReadWrite);
         /// <summary>
         /// Dispatches a BB3/BEE2/8761ATT frame on the high nibble of byte 7. Each decoder runs
         /// under its own try/catch, so one malformed frame yields an error line instead of stopping
@@ -624,13 +624,15 @@ namespace RalveTor
                 {
                     if (isUpStream == 1)
                     {
+                        // The whole packet is in the cache, behind its type byte, and is injected
+                        // with the same codes as a single-frame packet.
                         if (packetType == 2 || packetType == 3)
                         {
                             snoopFlag = 1;
                             btsnoop.btsnoop_data(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                             if (UseEllisysInjection)
                             {
-                                SendEllisysPacket(2, collectorPacket, 12, collectorPacket[1] - 12);
+                                SendEllisysPacket(130, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                             }
                         }
                         else if (packetType == 1 || packetType == 4)
@@ -639,7 +641,7 @@ namespace RalveTor
                             btsnoop.btsnoop_hci_cmd(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                             if (UseEllisysInjection)
                             {
-                                SendEllisysPacket(1, collectorPacket, 12, collectorPacket[1] - 12);
+                                SendEllisysPacket(132, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                             }
                         }
                     }
@@ -649,7 +651,7 @@ namespace RalveTor
                         btsnoop.btsnoop_data(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                         if (UseEllisysInjection)
                         {
-                            SendEllisysPacket(130, collectorPacket, 12, collectorPacket[1] - 12);
+                            SendEllisysPacket(2, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                         }
                     }
                     else if (packetType == 1 || packetType == 4)
@@ -658,7 +660,7 @@ namespace RalveTor
                         btsnoop.btsnoop_hci_cmd(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                         if (UseEllisysInjection)
                         {
-                            SendEllisysPacket(1, collectorPacket, 12, collectorPacket[1] - 12);
+                            SendEllisysPacket(1, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                         }
                     }
                 }
@@ -1539,6 +1541,15 @@ namespace RalveTor
             catch (Exception)
             {
                 if (instance != null) stoDelegateDic[CmdLineOperation.CmdWithUI]("File decode error!");
+                if (logFile != null)
+                {
+                    logFile.Close();
+                    logFile = null;
+                }
+                if (inputFile != null)
+                {
+                    inputFile.Close();
+                }
             }
             finally
             {
@@ -1637,13 +1648,21 @@ namespace RalveTor
 
         /// <summary>
         /// The snoop stream is closed only when the file exists and _lopen reports HFILE_ERROR for
-        /// a share-deny-none open.
+        /// a share-deny-none open; a handle that _lopen did open is closed again.
         /// </summary>
         internal static void CloseSnoopFile()
         {
-            if (File.Exists(btsnoop.BtSnoopPathProp) && _lopen(btsnoop.BtSnoopPathProp, OF_READWRITE | OF_SHARE_DENY_NONE) == HFILE_ERROR)
+            if (File.Exists(btsnoop.BtSnoopPathProp))
             {
-                btsnoop.BtSnoopStream.Close();
+                IntPtr handle = new IntPtr(_lopen(btsnoop.BtSnoopPathProp, OF_READWRITE | OF_SHARE_DENY_NONE));
+                if (handle == HFILE_ERROR)
+                {
+                    btsnoop.BtSnoopStream.Close();
+                }
+                else
+                {
+                    DebugAnalyzer.Models.ReadWriteConfig.CloseHandle(handle);
+                }
             }
         }
 
@@ -1860,16 +1879,16 @@ namespace RalveTor
                     else
                     {
                         numberOfCutFlag = 0;
-                        // Garbage before a sync is dropped from the shared buffer right away.
-                        // ProcessToHere is then stepped back by one so that it still indexes the
-                        // next unread byte after the removal.
+                        // Garbage before a sync is dropped from the shared buffer right away,
+                        // with every byte consumed before it, so ProcessToHere restarts at 0 to
+                        // index the next unread byte after the removal.
                         if (bRealTime)
                         {
                             lock (s_serStoBuffer)
                             {
                                 s_serStoBuffer.RemoveRange(0, ProcessToHere);
                             }
-                            ProcessToHere--;
+                            ProcessToHere = 0;
                         }
                     }
                     break;
@@ -1899,13 +1918,9 @@ namespace RalveTor
                             {
                                 s_serStoBuffer.RemoveRange(0, ProcessToHere);
                             }
-                            ProcessToHere--;
-                            // After dropping the two header bytes, ProcessToHere must end at 0.
-                            // The extra step covers the case where it was 2 (sync plus length).
-                            if (ProcessToHere == 1)
-                            {
-                                ProcessToHere--;
-                            }
+                            // After dropping the header bytes, and any bytes consumed before them,
+                            // ProcessToHere must end at 0.
+                            ProcessToHere = 0;
                         }
                         CollectorState = CState.WaitSync;
                         collectorPacketLength = zero;
@@ -2903,8 +2918,8 @@ namespace RalveTor
             MainDlg.fileName.CopyTo(pathStr, 0);
             decoderFormat = new byte[0x1040000];
             // Legacy formats, module formats and Bee1 streams use the smaller layout: a
-            // 0x80000-byte image with boundaries from bee1StartAddr. Those boundaries overwrite
-            // the static startAddr for the rest of the process.
+            // 0x80000-byte image with boundaries from bee1StartAddr, for this load only.
+            uint[] regionAddr = startAddr;
             if ((int)format >= 0 && (int)format <= 16 ||
                 (int)format >= MODULE_START_INDEX && (int)format <= (MODULE_START_INDEX + 32) && format != (traceFormat)0xf9 ||
                 icBee1 == "Bee1")
@@ -2915,7 +2930,7 @@ namespace RalveTor
                 pathStr[1] = pathStr[2];
                 pathStr[2] = pathStr[3];
                 pathStr[3] = tempN;
-                bee1StartAddr.CopyTo(startAddr, 0);
+                regionAddr = bee1StartAddr;
 
                 decoderFormat = new byte[0x80000];
             }
@@ -2925,7 +2940,7 @@ namespace RalveTor
                 return false;
             }
           
-            while (fileNum < startAddr.Count() - 1)
+            while (fileNum < regionAddr.Count() - 1)
             {
                 if (File.Exists(pathStr[fileNum]))
                 {
@@ -2934,7 +2949,7 @@ namespace RalveTor
                     // Each file gets a buffer the size of its region. Example: region
                     // 0x20000..0x28000 is 32768 bytes. A longer file throws on Read and aborts the
                     // load.
-                    var fileBytes = new byte[(int)(startAddr[fileNum + 1] - startAddr[fileNum])];
+                    var fileBytes = new byte[(int)(regionAddr[fileNum + 1] - regionAddr[fileNum])];
                     inputReader = new BinaryReader(File.Open(pathStr[fileNum], FileMode.Open));
                     try
                     {
@@ -2943,9 +2958,10 @@ namespace RalveTor
                     catch (Exception)
                     {
                         stoDelegateDic[CmdLineOperation.CmdWithUI]("Exception caught, maybe one of the .trace files is too large to read!");
+                        inputReader.Close();
                         return false;
                     }
-                    fileBytes.CopyTo(decoderFormat, (long)startAddr[fileNum]);
+                    fileBytes.CopyTo(decoderFormat, (long)regionAddr[fileNum]);
                     reloadTraceResult = true;
                     inputReader.Close();
                     if (fileNum == 0)
@@ -3238,6 +3254,12 @@ namespace RalveTor
             PreDecoderCollectorChkSum = zero;
             PreDecoderCollectorData = zero;
             preDecoderCollectorPacketLength = zero;
+            // The decode thread writes the log too, so it is closed once that thread has ended.
+            Thread decodeThread = _decoderThread;
+            if (decodeThread != null)
+            {
+                decodeThread.Join();
+            }
             if (logFile != null)
             {
                 logFile.Flush();
@@ -3290,6 +3312,11 @@ namespace RalveTor
                 string StrLog = "USB Exception: Can not open!";
                 stoDelegateDic[CmdLineOperation.CmdWithUI](StrLog);
                 DecodeExceptionAction();
+                if (binaryWriter != null)
+                {
+                    binaryWriter.Close();
+                    binaryWriter = null;
+                }
                 return;
             }
             usbPort.USBControlSetLogModule(0);
@@ -3349,6 +3376,12 @@ namespace RalveTor
             PreDecoderCollectorChkSum = zero;
             PreDecoderCollectorData = zero;
             preDecoderCollectorPacketLength = zero;
+            // The decode thread writes the log too, so it is closed once that thread has ended.
+            Thread decodeThread = _decoderThread;
+            if (decodeThread != null)
+            {
+                decodeThread.Join();
+            }
             if (logFile != null)
             {
                 logFile.Flush();

@@ -81,6 +81,41 @@ namespace DebugAnalyzer.Tests
             }
         }
 
+        [Fact]
+        public void MultiFrameSnoopPacketIsInjectedWholeAsFromTheController()
+        {
+            using (Harness h = new Harness())
+            using (UdpClient analyser = new UdpClient(new IPEndPoint(IPAddress.Loopback, EllisysInjection.EllisysInjectionUtil.AnalyzerPort)))
+            {
+                h.Dlg.BSnoopFile = true;
+                h.Dlg.BEllisysInjection = true;
+                h.DecodeFile(h.Write("acl.bin", Frames.Capture(
+                    Frames.Frame(1, 0x20, 0x2C, 0, 7, 0, 0x02, 0xA1, 0xA2),
+                    Frames.Frame(2, 0x20, 0x28, 0, 0, 0, 0xA3, 0xA4, 0xA5, 0xA6))));
+
+                IPEndPoint from = null;
+                analyser.Client.ReceiveTimeout = 2000;
+                Assert.Equal(new byte[] { 0x81, 0x82, 0x82, 0xA1, 0xA2, 0xA3, 0xA4, 0xA5, 0xA6 }, analyser.Receive(ref from).Skip(19).ToArray());
+            }
+        }
+
+        [Fact]
+        public void CaptureInTheLegacyLayoutLeavesTheNextCaptureItsOwnLayout()
+        {
+            using (Harness h = new Harness())
+            {
+                MainDlg.fileName[0] = Frames.RomTrace(h.Dir, "rom");
+                byte[] app = new byte[0x40];
+                System.Text.Encoding.ASCII.GetBytes("app %d").CopyTo(app, 0x10);
+                MainDlg.fileName[1] = h.Write("App.trace", app);
+                // The version frame is decoded, and picks the legacy layout, while ROMI.h is loaded.
+                MainDlg.fileName[8] = Frames.RomIndex(h.Dir);
+                h.DecodeFile(h.Write("legacy.bin", Frames.Capture(Frames.Frame(1, 0x00, 2, 5, 0x34, 0x12))));
+                h.DecodeFile(h.Write("bb3.bin", Frames.Capture(Frames.Frame(2, 0x20, 0x10, 1, 0x10, 0, 0x80, 0, 9, 0, 0, 0))));
+                Assert.EndsWith("[OS] app 9", h.Lines().Last());
+            }
+        }
+
         static string[] BlueApiLines()
         {
             using (Harness h = new Harness())

@@ -53,6 +53,13 @@ namespace DebugAnalyzer.Tests
         }
 
         [Fact]
+        public void FieldsAfterMultiByteValuesComeFromTheirOwnSlots()
+        {
+            Assert.EndsWith("Clock_Offset: 0x0b 0c, Allow_Role_Switch: 0x0d ", Command(0x0405, "01 02 03 04 05 06 07 08 09 0a 0b 0c 0d"));
+            Assert.EndsWith("Class_of_Device[i]: 0x0a 0b 0c, Clock_Offset[i]: 0x0d 0e, RSSI[i]: 0x0f ", Event(0x22, "01 02 03 04 05 06 07 08 09 0a 0b 0c 0d 0e 0f"));
+        }
+
+        [Fact]
         public void LeLongTermKeyRequestReadsFieldsAfterSubeventCode()
         {
             string line = Event(0x3E, "05 40 00 a0 a1 a2 a3 a4 a5 a6 a7 b0 b1");

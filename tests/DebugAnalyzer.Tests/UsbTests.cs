@@ -14,7 +14,8 @@ namespace DebugAnalyzer.Tests
             using (Harness h = new Harness())
             {
                 MainDlg.fileName[0] = Frames.RomTrace(h.Dir, "usb %d");
-                byte[] frame = Frames.Frame(5, 0x20, 0x10, 1, 0x10, 0, 0, 0, 7, 0, 0, 0);
+                // A header with a wrong checksum and a stray byte come before the frame.
+                byte[] frame = new byte[] { 0x7E, 0x0C, 0x01, 0x00, 0x55 }.Concat(Frames.Frame(5, 0x20, 0x10, 1, 0x10, 0, 0, 0, 7, 0, 0, 0)).ToArray();
                 Environment.SetEnvironmentVariable("DWC_USB_DEVICE", h.Write("usb-device", frame));
                 h.Dlg.BDecodeFromUsb = true;
                 SettingsDlg.StartEnable = true;
@@ -30,7 +31,7 @@ namespace DebugAnalyzer.Tests
                 Assert.Equal("Start", h.Dlg.StartButton.Text);
                 Assert.EndsWith("005 04660 [OS] usb 7", h.Lines().Last());
                 Assert.Contains("File Version", h.Lines().First());
-                Assert.EndsWith("005 04660 [OS] usb 7", File.ReadAllLines(Directory.GetFiles(h.Dir, "*.log").Single()).Single());
+                Assert.EndsWith("005 04660 [OS] usb 7", File.ReadAllLines(Directory.GetFiles(h.Dir, "*.log").Single()).Last());
                 byte[] raw = File.ReadAllBytes(Directory.GetFiles(h.Dir, "USB_*.bin").Single());
                 Assert.Equal(new byte[] { 0x7E, 0xFE }.Concat(frame).ToArray(), raw.Take(2 + frame.Length).ToArray());
                 Assert.Equal(2 + frame.Length + 20, raw.Length);
