@@ -510,10 +510,12 @@ namespace RalveTor
         }
         private void ReadBlueAPILogSwitch()
         {
-            RegistryKey regkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\BlueAPILogSwitch", true);
+            // Read-only, so a user without rights on the machine key can start; a missing value
+            // reads as empty.
+            RegistryKey regkey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\BlueAPILogSwitch");
             if (regkey != null)
             {
-                String value = regkey.GetValue("BlueAPILogSwitch").ToString();
+                String value = Convert.ToString(regkey.GetValue("BlueAPILogSwitch"), CultureInfo.InvariantCulture);
                 if (value == "BlueAPILogOpen")
                 {
                     IsDecodeBuleAPIMsg = true;
@@ -776,6 +778,11 @@ namespace RalveTor
             
             if (BSnoopFile)
             {
+                // A capture file left open by an earlier start is closed before the next is made.
+                if (StoDecoderClass.btsnoop.BtSnoopStream != null)
+                {
+                    StoDecoderClass.btsnoop.BtSnoopStream.Close();
+                }
                 StoDecoderClass.btsnoop.btsnoop_create_file();
                 FileStream fsStream = new FileStream(StoDecoderClass.btsnoop.BtSnoopPathProp, FileMode.Append);
                 StoDecoderClass.btsnoop.BtSnoopStream = new BinaryWriter(fsStream);
@@ -862,8 +869,8 @@ namespace RalveTor
                     {
                         fileNameList.Add(binFileName);
                     }
-                    // Start stays disabled for the whole batch and is re-enabled only when the
-                    // loop ends. An exception skips the re-enable because the catch is empty.
+                    // Start stays disabled for the whole batch and is re-enabled when the loop
+                    // ends, or by the catch below when a file cannot be opened.
                     StartButton.Enabled = false;
                     // Files are decoded one after another in the order chosen. Names that no
                     // longer exist are skipped without notice. DecoderObj is cleared after each
@@ -892,8 +899,12 @@ namespace RalveTor
                     StartButton.Enabled = true;
                     StartButton.Text = "Start";
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    SetCaption("Idle - Debug Analyzer");
+                    StartButton.Enabled = true;
+                    StartButton.Text = "Start";
+                    CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("File decode error!\n" + ex.Message, "Error");
                 }
             }
 
@@ -1063,7 +1074,7 @@ namespace RalveTor
         /// <summary>
         /// Saves only the panels that are visible, as "&lt;name&gt;_ARM.log" and
         /// "&lt;name&gt;_DSP.log". The default name is the port name followed by a
-        /// yyyy-MM-dd_HH-mm-ss timestamp. Any failure is swallowed.
+        /// yyyy-MM-dd_HH-mm-ss timestamp. A failure is reported.
         /// </summary>
         private void SaveTraceButton_Click(object sender, EventArgs e)
         {
@@ -1081,30 +1092,33 @@ namespace RalveTor
                         path = saveFileDialog1.FileName;
                         if (!ListBoxsplitContainer.Panel1Collapsed)
                         {
-                            TextWriter fileWriter1 = new StreamWriter(path + "_ARM.log");
-                            for (int i = 0; i < ARMOutputListBox.Items.Count; i++)
+                            using (TextWriter fileWriter1 = new StreamWriter(path + "_ARM.log"))
                             {
-                                InputString = ARMOutputListBox.Items[i].ToString();
-                                fileWriter1.WriteLine(InputString);
+                                for (int i = 0; i < ARMOutputListBox.Items.Count; i++)
+                                {
+                                    InputString = ARMOutputListBox.Items[i].ToString();
+                                    fileWriter1.WriteLine(InputString);
+                                }
                             }
-                            fileWriter1.Close();
                         }
                         if (!ListBoxsplitContainer.Panel2Collapsed)
                         {
-                            TextWriter fileWriter2 = new StreamWriter(path + "_DSP.log");
-                            for (int i = 0; i < DSPOutputListBox.Items.Count; i++)
+                            using (TextWriter fileWriter2 = new StreamWriter(path + "_DSP.log"))
                             {
-                                InputString = DSPOutputListBox.Items[i].ToString();
-                                fileWriter2.WriteLine(InputString);
+                                for (int i = 0; i < DSPOutputListBox.Items.Count; i++)
+                                {
+                                    InputString = DSPOutputListBox.Items[i].ToString();
+                                    fileWriter2.WriteLine(InputString);
+                                }
                             }
-                            fileWriter2.Close();
                         }
                         
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("Save log error!\n" + ex.Message, "Error");
             }
         }
         #endregion
@@ -1293,9 +1307,8 @@ namespace RalveTor
         }
         #region Keyword filter action
         /// <summary>
-        /// Keywords are separated by ';' and matched without regard to case, e.g. "err;Timeout". A
-        /// line counts only when IndexOf returns more than 0, so a keyword found only at the very
-        /// start of a line does not match.
+        /// Keywords are separated by ';' and matched without regard to case, e.g. "err;Timeout",
+        /// anywhere in a line, its first character included.
         /// </summary>
         private void btn_Filter_keyword_Click(object sender, EventArgs e)
         {
@@ -1316,8 +1329,7 @@ namespace RalveTor
 
             //Filter ARM information
             ARMFilterLogIndex.Clear();
-            // A trailing ';' yields an empty keyword, which IndexOf finds at 0, so it matches
-            // nothing.
+            // A trailing ';' yields an empty keyword, which matches nothing.
             string[] keyWordList = strFind.Split(';');
             for (int i = 0; i < ARMOutputListBox.Items.Count; i++)
             {
@@ -1326,7 +1338,7 @@ namespace RalveTor
                 for (int j = 0; j < keyWordList.Count(); j++)
                 {
                     string keyWord = keyWordList[j].ToLower();
-                    if (ARMOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) > 0)
+                    if (ARMOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) >= 0 && keyWord.Length > 0)
                     {
                         ARMFilterLogIndex.Add(i);
                         aryFilterMessage.Add(ARMOutputListBox.Items[i].ToString());
@@ -1345,7 +1357,7 @@ namespace RalveTor
                 for (int j = 0; j < keyWordList.Count(); j++)
                 {
                     string keyWord = keyWordList[j].ToLower();
-                    if (DSPOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) > 0)
+                    if (DSPOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) >= 0 && keyWord.Length > 0)
                     {
                         DSPFilterLogIndex.Add(i);
                         aryFilterMessage.Add(DSPOutputListBox.Items[i].ToString());
@@ -1411,7 +1423,7 @@ namespace RalveTor
                     for (int j = 0; j < keyWordList.Count(); j++)
                     {
                         string keyWord = keyWordList[j].ToLower();
-                        if (ARMOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) > 0)
+                        if (ARMOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) >= 0 && keyWord.Length > 0)
                         {
                             ARMFilterLogIndex.Add(i);
                             aryFilterMessage.Add(ARMOutputListBox.Items[i].ToString());
@@ -1428,7 +1440,7 @@ namespace RalveTor
                     for (int j = 0; j < keyWordList.Count(); j++)
                     {
                         string keyWord = keyWordList[j].ToLower();
-                        if (DSPOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) > 0)
+                        if (DSPOutputListBox.Items[i].ToString().ToLower().IndexOf(keyWord) >= 0 && keyWord.Length > 0)
                         {
                             DSPFilterLogIndex.Add(i);
                             aryFilterMessage.Add(DSPOutputListBox.Items[i].ToString());
@@ -1600,14 +1612,16 @@ namespace RalveTor
                         saveFileDialog1.CheckFileExists = false;
                         if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                         {
-                            StreamWriter sw = new StreamWriter(saveFileDialog1.FileName);
-                            sw.WriteLine(SaveItemContents);
-                            sw.Close();
+                            using (StreamWriter sw = new StreamWriter(saveFileDialog1.FileName))
+                            {
+                                sw.WriteLine(SaveItemContents);
+                            }
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("Save log error!\n" + ex.Message, "Error");
                 }
  
             }
@@ -1696,8 +1710,7 @@ namespace RalveTor
         }
 
         /// <summary>
-        /// Same copy and save keys as the ARM list, but the copy here has no catch for an empty
-        /// selection.
+        /// Same copy and save keys as the ARM list.
         /// </summary>
         private void DSPOutputListBox_KeyDown(object sender, KeyEventArgs e)
         {
@@ -1709,7 +1722,14 @@ namespace RalveTor
                 {
                     SaveItemContents = SaveItemContents + item.ToString() + "\r\n";
                 }
-                Clipboard.SetText(SaveItemContents);
+                try
+                {
+                    Clipboard.SetText(SaveItemContents);
+                }
+                catch (System.Exception)
+                {
+                    CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("Selected items cannot be empty!", "");
+                }
             }
             if (e.KeyCode == Keys.S
                       && e.Control == true)
@@ -1729,14 +1749,16 @@ namespace RalveTor
                         saveFileDialog1.CheckFileExists = false;
                         if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                         {
-                            StreamWriter sw = new StreamWriter(saveFileDialog1.FileName);
-                            sw.WriteLine(SaveItemContents);
-                            sw.Close();
+                            using (StreamWriter sw = new StreamWriter(saveFileDialog1.FileName))
+                            {
+                                sw.WriteLine(SaveItemContents);
+                            }
                         }
                     }
                 }
-                catch
+                catch (Exception ex)
                 {
+                    CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("Save log error!\n" + ex.Message, "Error");
                 }
             }
         }

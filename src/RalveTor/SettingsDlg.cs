@@ -463,7 +463,6 @@ namespace RalveTor
                     if (DialogResult.OK == saveFileDialog.ShowDialog())
                     {
                         string name = saveFileDialog.FileName;
-                        lastLoadedCfg = name;
                         // The file format is one "Key,value" line per setting, with the key before
                         // the first comma. Only port, line settings and the eight trace paths are
                         // written; the index files and limits are not.
@@ -499,15 +498,17 @@ namespace RalveTor
                             line = "DSPPatchTraceFile," + DSPPatchTextBox.Text;
                             tw.WriteLine((line));
                         }
+                        // Remembered only once the file is written.
+                        lastLoadedCfg = name;
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
 
-                // Any exception while choosing or writing the file is reported through the
-                // command-line delegate registered in the constructor, whatever its cause.
-                DebugAnalyser.Common.CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("No COM port is selected!!!!","");
+                // Any exception while choosing or writing the file is reported, with its cause,
+                // through the delegate registered in the constructor.
+                DebugAnalyser.Common.CommonClass.delegateDic[CmdLineOperation.CmdWithUI]("Save config error!\n" + ex.Message, "Error");
             }
 
         }
@@ -852,23 +853,25 @@ namespace RalveTor
         }
         /// <summary>
         /// Clamps the row limit. More than 7 characters, or a 7-digit value above 1000000, becomes
-        /// 1000000; for example "2000000" becomes "1000000". Empty or zero resets to 10000, and any
-        /// other value is left as typed.
+        /// 1000000; for example "2000000" becomes "1000000". Empty, zero or not a number (a comma
+        /// passes the key filter) resets to 10000, and any other value is left as typed.
         /// </summary>
         private void MaxDisplayTextBoxLimit(string text)
         {//////All the situations of the maxDisplayTextBox/////
             int tmp = 1000000;
-            // Checking the length first keeps int.Parse below from seeing more than 7 digits, so
-            // 9999999 is the largest value it parses and it cannot overflow.
+            int rows;
+            bool isNumber = int.TryParse(text, NumberStyles.Integer, CultureInfo.InvariantCulture, out rows);
+            // Text longer than 7 characters is clamped first, so 9999999 is the largest value
+            // compared.
             if (text.Length > 7)
             {
                 maxDisplayTextBox.Text = tmp.ToString();
             }
-            else if (text.Length <= 7 && text.Length != 0 && int.Parse(text) > tmp)
+            else if (text.Length <= 7 && text.Length != 0 && isNumber && rows > tmp)
             {
                 maxDisplayTextBox.Text = tmp.ToString();
             }
-            else if (text.Length == 0 || int.Parse(text) == 0)
+            else if (text.Length == 0 || !isNumber || rows == 0)
             {//when textbox length =0 or equal 0
                 maxDisplayTextBox.Text = "10000";
             }

@@ -78,6 +78,13 @@ namespace DebugAnalyzer.Tests
                 Assert.True(File.Exists(Path.Combine(h.Dir, "File_Decode_b.bin.log")));
                 byte[] snoop = File.ReadAllBytes(Directory.GetFiles(h.Dir, "btsnoop_*.cfa").Single());
                 Assert.Equal(16 + 2 * (28 + 31), snoop.Length);
+
+                string held = h.Write("held.bin", capture);
+                using (new FileStream(held, FileMode.Open, FileAccess.ReadWrite, FileShare.None))
+                {
+                    Assert.Equal("Error", Harness.MessageCaption(() => h.DecodeFile(held)));
+                }
+                Assert.True(h.Dlg.StartButton.Enabled);
             }
         }
 
@@ -137,6 +144,11 @@ namespace DebugAnalyzer.Tests
                 }
                 Assert.EndsWith("[MODULE_BLUEAPI]blueAPI_EventDisconnectMDLReq: local_MDL_ID: 0x1200 cause: 0x0005(blueAPI_CauseInvalidState)",
                     Assert.Single(BlueApiLines()));
+                using (RegistryKey key = Registry.LocalMachine.OpenSubKey("SOFTWARE\\BlueAPILogSwitch", true))
+                {
+                    key.DeleteValue("BlueAPILogSwitch");
+                }
+                Assert.Empty(BlueApiLines());
             }
             finally
             {

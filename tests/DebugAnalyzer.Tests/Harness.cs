@@ -95,6 +95,31 @@ namespace DebugAnalyzer.Tests
             timer.Dispose();
         }
 
+        /// <summary>
+        /// Runs an action that shows a message box, closes the box as a user does and gives its
+        /// caption; null when no box was shown.
+        /// </summary>
+        public static string MessageCaption(Action action)
+        {
+            string caption = null;
+            using (Timer timer = new Timer { Interval = 300 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                    if (message != null)
+                    {
+                        timer.Stop();
+                        caption = message.Text;
+                        message.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return caption;
+        }
+
         public ListBox List(bool dsp)
         {
             return (ListBox)Get(Dlg, dsp ? "DSPOutputListBox" : "ARMOutputListBox");

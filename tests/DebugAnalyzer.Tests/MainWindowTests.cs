@@ -105,23 +105,7 @@ namespace DebugAnalyzer.Tests
                 Harness.AnswerDialog(keyed, () => Harness.Call(filter, "listView_Filter_Msg_KeyDown", rows, new KeyEventArgs(Keys.Control | Keys.S)));
                 Assert.Equal(File.ReadAllText(saved), File.ReadAllText(keyed));
 
-                string shown = null;
-                using (Timer timer = new Timer { Interval = 300 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        Form message = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                        if (message != null)
-                        {
-                            timer.Stop();
-                            shown = message.Text;
-                            message.Close();
-                        }
-                    };
-                    timer.Start();
-                    Harness.AnswerDialog("/proc/filter.log", () => Harness.Click(filter, "SaveFilterLogButton_Click"));
-                }
-                Assert.Equal("Error", shown);
+                Assert.Equal("Error", Harness.MessageCaption(() => Harness.AnswerDialog("/proc/filter.log", () => Harness.Click(filter, "SaveFilterLogButton_Click"))));
             }
         }
 
@@ -151,6 +135,8 @@ namespace DebugAnalyzer.Tests
                 Assert.Equal(" 00002 err one\r\n 00004 Timeout two\r\n", ((TextBox)Harness.Get(text, "TextEditBox")).Text);
                 text.Close();
                 Assert.False(text.Visible || text.IsDisposed);
+
+                Assert.Equal("", Harness.MessageCaption(() => Harness.Call(h.Dlg, "DSPOutputListBox_KeyDown", h.List(true), new KeyEventArgs(Keys.Control | Keys.C))));
 
                 Harness.Click(h.Dlg, "ClearTraceButton_Click");
                 Assert.Empty(h.Lines(false));

@@ -59,6 +59,10 @@ namespace DebugAnalyzer.Tests
                 });
                 Assert.Equal(460800, Settings().ObtainBaudrate());
                 Assert.Equal(Path.Combine(h.Dir, "rom.trace"), MainDlg.fileName[0]);
+
+                Settings().maxDisplayTextBox.Text = "1,000";
+                Harness.Click(Settings(), "MaxDisplayTextBox_LostFocus");
+                Assert.Equal(10000, Settings().ObtainMaxListBoxLines());
             }
         }
 
