@@ -17,6 +17,7 @@ using System.Text.RegularExpressions;
 using System.Globalization;
 using RalveTor;
 using DebugAnalyser.Common;
+using EllisysInjection;
 
 
 namespace RalveTor
@@ -568,7 +569,7 @@ namespace RalveTor
                             btsnoop.btsnoop_data(collectorPacket, collectorPacket[1], 11, snoopFlag);
                             if (UseEllisysInjection)
                             {
-                                SendEllisysPacket(130, collectorPacket, 12, collectorPacket[1] - 12);
+                                SendEllisysPacket(InjectedHciPacketType.AclFromController, collectorPacket, 12, collectorPacket[1] - 12);
                             }
                         }
                         else if (packetType == 4)
@@ -577,7 +578,7 @@ namespace RalveTor
                             btsnoop.btsnoop_hci_evt(collectorPacket, collectorPacket[1], 11, snoopFlag);
                             if (UseEllisysInjection)
                             {
-                                SendEllisysPacket(132, collectorPacket, 12, collectorPacket[1] - 12);
+                                SendEllisysPacket(InjectedHciPacketType.Event, collectorPacket, 12, collectorPacket[1] - 12);
                             }
                         }
                     }
@@ -587,7 +588,7 @@ namespace RalveTor
                         btsnoop.btsnoop_data(collectorPacket, collectorPacket[1], 11, snoopFlag);
                         if (UseEllisysInjection)
                         {
-                            SendEllisysPacket(2, collectorPacket, 12, collectorPacket[1] - 12);
+                            SendEllisysPacket(InjectedHciPacketType.AclFromHost, collectorPacket, 12, collectorPacket[1] - 12);
                         }
                     }
                     else if (packetType == 1)
@@ -596,7 +597,7 @@ namespace RalveTor
                         btsnoop.btsnoop_hci_cmd(collectorPacket, collectorPacket[1], 11, snoopFlag);
                         if (UseEllisysInjection)
                         {
-                            SendEllisysPacket(1, collectorPacket, 12, collectorPacket[1] - 12);
+                            SendEllisysPacket(InjectedHciPacketType.Command, collectorPacket, 12, collectorPacket[1] - 12);
                         }
                     }
                 }
@@ -632,7 +633,7 @@ namespace RalveTor
                             btsnoop.btsnoop_data(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                             if (UseEllisysInjection)
                             {
-                                SendEllisysPacket(130, multiSnoopLogCache, 1, CacheCurrentPos - 1);
+                                SendEllisysPacket(InjectedHciPacketType.AclFromController, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                             }
                         }
                         else if (packetType == 1 || packetType == 4)
@@ -641,7 +642,7 @@ namespace RalveTor
                             btsnoop.btsnoop_hci_cmd(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                             if (UseEllisysInjection)
                             {
-                                SendEllisysPacket(132, multiSnoopLogCache, 1, CacheCurrentPos - 1);
+                                SendEllisysPacket(InjectedHciPacketType.Event, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                             }
                         }
                     }
@@ -651,7 +652,7 @@ namespace RalveTor
                         btsnoop.btsnoop_data(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                         if (UseEllisysInjection)
                         {
-                            SendEllisysPacket(2, multiSnoopLogCache, 1, CacheCurrentPos - 1);
+                            SendEllisysPacket(InjectedHciPacketType.AclFromHost, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                         }
                     }
                     else if (packetType == 1 || packetType == 4)
@@ -660,7 +661,7 @@ namespace RalveTor
                         btsnoop.btsnoop_hci_cmd(multiSnoopLogCache, CacheCurrentPos, 0, snoopFlag);
                         if (UseEllisysInjection)
                         {
-                            SendEllisysPacket(1, multiSnoopLogCache, 1, CacheCurrentPos - 1);
+                            SendEllisysPacket(InjectedHciPacketType.Command, multiSnoopLogCache, 1, CacheCurrentPos - 1);
                         }
                     }
                 }
@@ -1032,7 +1033,7 @@ namespace RalveTor
         {
             Console.WriteLine("\n" + msg);
             SendKeys.SendWait("{ENTER}");
-            Environment.Exit(4);
+            Environment.Exit((int)CommonClass.MainErrorCode.DecodeError);
         }
         /// <summary>
         /// UI mode: the message is shown by the main window. Chosen through stoDelegateDic[true].
@@ -2589,7 +2590,7 @@ namespace RalveTor
                         }
                         if (UseEllisysInjection && UseSnoopFile)
                         {
-                            SendEllisysPacket(1 == BtsnoopFlagFirst ? (byte)130 : (byte)2, collectorPacket, 8, collectorPacketLength - 8);
+                            SendEllisysPacket(1 == BtsnoopFlagFirst ? InjectedHciPacketType.AclFromController : InjectedHciPacketType.AclFromHost, collectorPacket, 8, collectorPacketLength - 8);
                         }
                         OutPutString = string.Empty;
                     }
@@ -2603,7 +2604,7 @@ namespace RalveTor
                         }
                         if (UseEllisysInjection && UseSnoopFile)
                         {
-                            SendEllisysPacket(1, collectorPacket, 8, collectorPacketLength - 8);
+                            SendEllisysPacket(InjectedHciPacketType.Command, collectorPacket, 8, collectorPacketLength - 8);
                         }
                         OutPutString = string.Empty;
                     }
@@ -2616,7 +2617,7 @@ namespace RalveTor
                         }
                         if (UseEllisysInjection && UseSnoopFile)
                         {
-                            SendEllisysPacket(132, collectorPacket, 8, collectorPacketLength - 8);
+                            SendEllisysPacket(InjectedHciPacketType.Event, collectorPacket, 8, collectorPacketLength - 8);
                         }
                         OutPutString = string.Empty;
                     }
@@ -3177,7 +3178,7 @@ namespace RalveTor
                 DecodeExceptionAction();
             }
             //write 2 byte header to .bin file (7e fe)
-            VersionByteBuffer[0] = 0x7E;
+            VersionByteBuffer[0] = TRACE_SYNC_CODE;
             VersionByteBuffer[1] = 0xFE;
             CopyToBuffer(VersionByteBuffer, 2);//s_serStoBuffer 
             if (binaryWriter != null)
