@@ -4,6 +4,7 @@ using System.Collections;
 using System.IO;
 using System.Globalization;
 using DebugAnalyzer.Presenters;
+using DebugAnalyser.Common;
 
 
 namespace RalveTor
@@ -572,7 +573,7 @@ namespace RalveTor
             System.Console.WriteLine("\nParameter " + arg + " is wrong, please check.");
             // Sends Enter to the foreground window before exiting.
             System.Windows.Forms.SendKeys.SendWait("{ENTER}");
-            Environment.Exit(1);
+            Environment.Exit((int)CommonClass.MainErrorCode.WrongParameter);
         }
 
         /// <summary>
@@ -593,7 +594,7 @@ namespace RalveTor
             System.Console.WriteLine("\nPlease use  to set \"Decode From Serial\" or \"Decode From USB.");
             SendKeys.SendWait("{ENTER}");
             // Uses exit code 3, unlike the code 1 used for parameter and path errors.
-            Environment.Exit(3);
+            Environment.Exit((int)CommonClass.MainErrorCode.UnselectedDecoderInput);
         }
     }
 }
