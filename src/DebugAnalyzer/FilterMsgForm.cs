@@ -123,9 +123,9 @@ namespace DebugAnalyzer
             if (e.KeyCode == Keys.C && e.Control)
             {
                 string strMessages = "";
-                foreach (var item in FilterMsglistView.SelectedItems)
+                foreach (ListViewItem item in FilterMsglistView.SelectedItems)
                 {
-                    strMessages += ((ListViewItem)item).Text + "\r\n";
+                    strMessages += item.Text + "\r\n";
                 }
                 if (!string.IsNullOrEmpty(strMessages))
                 {
@@ -136,14 +136,11 @@ namespace DebugAnalyzer
             if (e.KeyCode == Keys.S && e.Control)
             {
                 string strMessages = "";
-                string strTemp = "";
                 // Show all app log
-                foreach (var item in FilterMsglistView.Items)
+                foreach (ListViewItem item in FilterMsglistView.Items)
                 {
                     // All rows are joined, each ending with CRLF.
-                    strTemp = ((ListViewItem)item).Text + "\r\n";
-                    strMessages = strMessages + strTemp;
-                    strTemp = "";
+                    strMessages = strMessages + item.Text + "\r\n";
                 }
                 try
                 {
@@ -178,13 +175,10 @@ namespace DebugAnalyzer
         private void SaveFilterLogButton_Click(object sender, EventArgs e)
         {
             string strMessages = "";
-            string strTemp = "";
             // Show all app log
-            foreach (var item in FilterMsglistView.Items)
+            foreach (ListViewItem item in FilterMsglistView.Items)
             {
-                strTemp = ((ListViewItem)item).Text + "\r\n";
-                strMessages = strMessages + strTemp;
-                strTemp = "";
+                strMessages = strMessages + item.Text + "\r\n";
             }
             try
             {
