@@ -118,7 +118,7 @@ namespace RalveTor
         {
             // The opcode is little-endian. For example, byte 8 = 0x2C and byte 9 = 0x00 give
             // command 44.
-            int command = ((int)array[9] << 8 )+ (int)array[8];
+            int command = (array[9] << 8 )+ array[8];
             // The static buffer is reset here because it still holds the previous call's text.
             blueApiOutPutString = string.Empty;
             // Every returned line starts with this tag, including lines for unknown or ignored
@@ -397,7 +397,7 @@ namespace RalveTor
 
                                     TBlueAPI_ACLStatusParamAuth paramAuth = new TBlueAPI_ACLStatusParamAuth();
                                     paramAuth.keyType = (TBlueAPI_KeyType)array[20];
-                                    paramAuth.keySize = (byte)array[21];
+                                    paramAuth.keySize = array[21];
 
                                     keyTypeName = System.Enum.GetName(typeof(TBlueAPI_KeyType), paramAuth.keyType);
 
@@ -414,7 +414,7 @@ namespace RalveTor
                                     string resolvedBdTypeName = "";
 
                                     TBlueAPI_ACLStatusParamResolve paramResolved = new TBlueAPI_ACLStatusParamResolve();
-                                    resolvedBd = byteToHexStr(array, (ushort)6, (ushort)20);
+                                    resolvedBd = byteToHexStr(array, 6, 20);
                                     paramResolved.remote_BD_type = (TBlueAPI_RemoteBDType)array[26];
 
                                     resolvedBdTypeName = System.Enum.GetName(typeof(TBlueAPI_RemoteBDType), paramResolved.remote_BD_type);
@@ -513,7 +513,7 @@ namespace RalveTor
                                     string deviceName = "";
                                     // The name is dumped as 40 hex bytes from offset 16, not as
                                     // text. This matches the 40-byte name buffer declared below.
-                                    deviceName = byteToHexStr(array, (ushort)40, (ushort)16);
+                                    deviceName = byteToHexStr(array, 40, 16);
 
                                     blueApiOutPutString += String.Format(CultureInfo.CurrentCulture, "blueAPI_EventDeviceConfigSetReq: opcode: 0x{0:x}({1}) deviceName: {2}", opCode, opCodeStr, deviceName);
                                 }
@@ -556,7 +556,7 @@ namespace RalveTor
 
                                     // Bond mode and size are single bytes at 16 and 17.
                                     store.storeBondMode = (TBlueAPI_StoreBondModes)array[16];
-                                    store.storeBondSize = (byte)array[17];
+                                    store.storeBondSize = array[17];
 
                                     storeOpStr = System.Enum.GetName(typeof(TBlueAPI_StoreBondModes), store.storeBondMode);
 
@@ -1081,7 +1081,7 @@ namespace RalveTor
 
                         // The 128-bit UUID is dumped as 16 raw bytes from 22. This overlaps
                         // nothing, since UUID16 ends at 21.
-                        uuidStr = byteToHexStr(array, (ushort)16, (ushort)22);
+                        uuidStr = byteToHexStr(array, 16, 22);
                         discoveryTypeStr = System.Enum.GetName(typeof(TBlueAPI_GATTDiscoveryType), discoveryReq.discoveryType);
 
                         blueApiOutPutString += String.Format(CultureInfo.CurrentCulture, "blueAPI_EventGATTDiscoveryReq: local_MDL_ID: 0x{0:x} discoveryType: 0x{1:x}({2}) startHandle: 0x{3:x} endHandle: 0x{4:x} UUID16: 0x{5:x} UUID128: {6}", discoveryReq.local_MDL_ID, discoveryReq.discoveryType, discoveryTypeStr, discoveryReq.startHandle, discoveryReq.endHandle, discoveryReq.UUID16, uuidStr);
@@ -1202,14 +1202,14 @@ namespace RalveTor
                         readReq.local_MDL_ID = BigEndianToLittleEndian16(array, 12);
                         // readType is kept as a raw byte. Enum.GetName converts it to the enum
                         // type, so a named value still gets its name.
-                        readReq.readType = (byte)array[14];
+                        readReq.readType = array[14];
                         readReq.readOffset = BigEndianToLittleEndian16(array, 16);
                         readReq.startHandle = BigEndianToLittleEndian16(array, 18);
                         readReq.endHandle = BigEndianToLittleEndian16(array, 20);
                         readReq.UUID16 = BigEndianToLittleEndian16(array, 22);
 
                         // The UUID128 dump starts at 24, right after UUID16 at 22–23.
-                        uuidStr = byteToHexStr(array, (ushort)16, (ushort)24);
+                        uuidStr = byteToHexStr(array, 16, 24);
                         readTypeStr = System.Enum.GetName(typeof(TBlueAPI_GATTReadType), readReq.readType);
 
                         blueApiOutPutString += String.Format(CultureInfo.CurrentCulture,
@@ -1538,7 +1538,7 @@ namespace RalveTor
 
                         gattSecurityReq.local_MDL_ID = BigEndianToLittleEndian16(array, 12);
                         gattSecurityReq.requirements = BigEndianToLittleEndian16(array, 14);
-                        gattSecurityReq.minKeySize = (byte)array[16];
+                        gattSecurityReq.minKeySize = array[16];
 
                         blueApiOutPutString += String.Format(CultureInfo.CurrentCulture, "blueAPI_EventGATTSecurityReq: local_MDL_ID: 0x{0:x} requirements: 0x{1:x} minKeySize: 0x{2:x}", gattSecurityReq.local_MDL_ID, gattSecurityReq.requirements, gattSecurityReq.minKeySize);
                     }
@@ -1553,7 +1553,7 @@ namespace RalveTor
 
                         gattSecurityRsp.local_MDL_ID = BigEndianToLittleEndian16(array, 12);
                         gattSecurityRsp.keyType = (TBlueAPI_KeyType)array[14];
-                        gattSecurityRsp.keySize = (byte)array[15];
+                        gattSecurityRsp.keySize = array[15];
                         gattSecurityRsp.cause = (TBlueAPI_Cause)array[16];
 
                         causeStr = System.Enum.GetName(typeof(TBlueAPI_Cause), gattSecurityRsp.cause);
@@ -1577,8 +1577,8 @@ namespace RalveTor
                         addr = byteToAddr(array, 14);
                         storeInd.restartHandle = BigEndianToLittleEndian16(array, 20);
                         // The stored data starts right after its one-byte length, at 23.
-                        storeInd.dataLength = (byte)array[22];
-                        dataStr = byteToHexStr(array, (ushort)storeInd.dataLength, (ushort)23);
+                        storeInd.dataLength = array[22];
+                        dataStr = byteToHexStr(array, storeInd.dataLength, 23);
 
                         remoteBDTypeStr = System.Enum.GetName(typeof(TBlueAPI_RemoteBDType), storeInd.remote_BD_Type);
                         opCodeStr = System.Enum.GetName(typeof(TBlueAPI_GATTStoreOpCode), storeInd.opCode);
@@ -1613,11 +1613,11 @@ namespace RalveTor
                         addr = byteToAddr(array, 13); 
                         storeConf.remote_BD_Type = (TBlueAPI_RemoteBDType)array[19];
                         storeConf.restartHandle = BigEndianToLittleEndian16(array, 20);
-                        storeConf.dataLength = (byte)array[22];
+                        storeConf.dataLength = array[22];
                         // The data is dumped from 23 for dataLength bytes. The cause at 55 sits
                         // past a 32-byte data area (23–54), matching the fixed 32-byte buffer in
                         // the struct.
-                        dataStr = byteToHexStr(array, (ushort)storeConf.dataLength, (ushort)23);
+                        dataStr = byteToHexStr(array, storeConf.dataLength, 23);
                         storeConf.cause = (TBlueAPI_Cause)array[55];
 
                         remoteBDTypeStr = System.Enum.GetName(typeof(TBlueAPI_RemoteBDType), storeConf.remote_BD_Type);
@@ -1775,8 +1775,8 @@ namespace RalveTor
 
                         string addr = byteToAddr(array, 12);
                         // The 16-byte C value is dumped from 18, and the cause follows at 34.
-                        string cStr = byteToHexStr(array, (ushort)16, (ushort)18);
-                        remoteOobDataReq.cause = (byte)array[34];
+                        string cStr = byteToHexStr(array, 16, 18);
+                        remoteOobDataReq.cause = array[34];
 
                         causeStr = System.Enum.GetName(typeof(TBlueAPI_Cause), remoteOobDataReq.cause);
 
@@ -1794,11 +1794,11 @@ namespace RalveTor
 
                         string addr = byteToAddr(array, 12);
                         authResultInd.remote_BD_Type = (TBlueAPI_RemoteBDType)array[18];
-                        authResultInd.linkKeyLength = (byte)array[19];
+                        authResultInd.linkKeyLength = array[19];
                         authResultInd.keyType = (TBlueAPI_LinkKeyType)array[20];
                         // The key is dumped from 21 for linkKeyLength bytes. The cause at 49 comes
                         // after a 28-byte key area (21–48), matching the struct's 28-byte buffer.
-                        linkKeyStr = byteToHexStr(array, authResultInd.linkKeyLength, (ushort)21);
+                        linkKeyStr = byteToHexStr(array, authResultInd.linkKeyLength, 21);
                         authResultInd.cause = (TBlueAPI_Cause)array[49];
 
                         remoteBDTypeStr = System.Enum.GetName(typeof(TBlueAPI_RemoteBDType), authResultInd.remote_BD_Type);
@@ -1860,10 +1860,10 @@ namespace RalveTor
 
                         string addr = byteToAddr(array, 12);
                         authReqConf.remote_BD_Type = (TBlueAPI_RemoteBDType)array[18];
-                        authReqConf.linkKeyLength = (byte)array[19];
+                        authReqConf.linkKeyLength = array[19];
                         // Here the key starts at 20, and keyType at 48 follows a 28-byte key area.
                         // The handle is at 50 and the cause at 52.
-                        linkKeyStr = byteToHexStr(array, (ushort)authReqConf.linkKeyLength, (ushort)20);
+                        linkKeyStr = byteToHexStr(array, authReqConf.linkKeyLength, 20);
                         authReqConf.keyType = (TBlueAPI_LinkKeyType)array[48];
                         authReqConf.restartHandle = BigEndianToLittleEndian16(array, 50);
                         authReqConf.cause = (TBlueAPI_Cause)array[52];
@@ -1886,7 +1886,7 @@ namespace RalveTor
 
                         // advMode is kept as a raw byte. Its name is looked up in
                         // TBlueAPI_LEAdvMode.
-                        advertiseReq.advMode = (byte)array[12];
+                        advertiseReq.advMode = array[12];
 
                         modeStr = System.Enum.GetName(typeof(TBlueAPI_LEAdvMode), advertiseReq.advMode);
 
@@ -1922,7 +1922,7 @@ namespace RalveTor
 
                         TBlueAPI_LEAdvertiseParameterSetReq advParaSetReq = new TBlueAPI_LEAdvertiseParameterSetReq();
 
-                        advParaSetReq.advType = (byte)array[12];
+                        advParaSetReq.advType = array[12];
                         advParaSetReq.filterScanReq = (TBlueAPI_LEFilterPolicy)array[13];
                         advParaSetReq.filterConnectReq = (TBlueAPI_LEFilterPolicy)array[14];
                         advParaSetReq.minAdvInterval = BigEndianToLittleEndian16(array, 16);
@@ -1930,8 +1930,8 @@ namespace RalveTor
                         // The address is at 20–25, with the remote and local type bytes at 26 and
                         // 27.
                         addr = byteToAddr(array, 20);
-                        advParaSetReq.remote_BD_type = (byte)array[26];
-                        advParaSetReq.local_BD_type = (byte)array[27];
+                        advParaSetReq.remote_BD_type = array[26];
+                        advParaSetReq.local_BD_type = array[27];
 
                         typeStr = System.Enum.GetName(typeof(TBlueAPI_LEAdvType), advParaSetReq.advType);
                         filterScanStr = System.Enum.GetName(typeof(TBlueAPI_LEFilterPolicy), advParaSetReq.filterScanReq);
@@ -1970,8 +1970,8 @@ namespace RalveTor
                         string typeStr = "";
                         TBlueAPI_LEAdvertiseDataSetReq advSetReq = new TBlueAPI_LEAdvertiseDataSetReq();
 
-                        advSetReq.dataType = (byte)array[12];
-                        advSetReq.dataLength = (byte)array[13];
+                        advSetReq.dataType = array[12];
+                        advSetReq.dataLength = array[13];
                         // Only a 32-bit pointer value is logged, from 16. The advertising bytes
                         // themselves are not in the record this case reads.
                         advSetReq.pDataBuffer = BigEndianToLittleEndian32(array, 16);
@@ -2010,7 +2010,7 @@ namespace RalveTor
                         leScanReq.scanWindow = BigEndianToLittleEndian16(array, 16);
                         leScanReq.filterPolicy = (TBlueAPI_LEFilterPolicy)array[18];
                         leScanReq.local_BD_Type = (TBlueAPI_LocalBDType)array[19];
-                        leScanReq.filterDuplicates = (byte)array[20];
+                        leScanReq.filterDuplicates = array[20];
 
                         modeStr = System.Enum.GetName(typeof(TBlueAPI_LEScanMode), leScanReq.scanMode);
                         filterPolicyStr = System.Enum.GetName(typeof(TBlueAPI_LEFilterPolicy), leScanReq.filterPolicy);
@@ -2048,10 +2048,10 @@ namespace RalveTor
                         // RSSI is a signed byte. With the "x" format an sbyte prints
                         // two's-complement hex, so -60 shows as c4.
                         scanInfo.rssi = (sbyte)array[20];
-                        scanInfo.dataLength = (byte)array[21];
+                        scanInfo.dataLength = array[21];
                         // Advertising data starts at 22 for dataLength bytes. The struct reserves
                         // 31 bytes for it.
-                        dataStr = byteToHexStr(array, (ushort)scanInfo.dataLength, (ushort)22);
+                        dataStr = byteToHexStr(array, scanInfo.dataLength, 22);
 
                         AddrTypeStr = System.Enum.GetName(typeof(TBlueAPI_RemoteBDType), scanInfo.remote_BD_type);
                         advTypeStr = System.Enum.GetName(typeof(TBlueAPI_LEAdvEventType), scanInfo.advType);
@@ -2440,9 +2440,9 @@ namespace RalveTor
                         TBlueAPI_LEPsmSecuritySetReq leSecSetReq = new TBlueAPI_LEPsmSecuritySetReq();
 
                         leSecSetReq.le_psm = BigEndianToLittleEndian16(array, 12);
-                        leSecSetReq.active = (byte)array[14];
+                        leSecSetReq.active = array[14];
                         leSecSetReq.secMode = (TBlueAPI_LESecurityMode)array[15];
-                        leSecSetReq.keySize = (byte)array[16];
+                        leSecSetReq.keySize = array[16];
 
                         modeStr = System.Enum.GetName(typeof(TBlueAPI_LESecurityMode), leSecSetReq.secMode);
 
@@ -2471,10 +2471,10 @@ namespace RalveTor
                         vendorVoiceReq.attributeIndex = BigEndianToLittleEndian16(array, 18);
                         vendorVoiceReq.length = BigEndianToLittleEndian16(array, 20);
                         vendorVoiceReq.cid = BigEndianToLittleEndian16(array, 22);
-                        vendorVoiceReq.bEnable = (byte)array[24];
-                        vendorVoiceReq.ATT_Opcode = (byte)array[25];
-                        vendorVoiceReq.Report_Id = (byte)array[26];
-                        vendorVoiceReq.extLen = (byte)array[27];
+                        vendorVoiceReq.bEnable = array[24];
+                        vendorVoiceReq.ATT_Opcode = array[25];
+                        vendorVoiceReq.Report_Id = array[26];
+                        vendorVoiceReq.extLen = array[27];
                         // This 32-bit pointer value is logged as a number. The bytes it points to
                         // are not read.
                         vendorVoiceReq.pExtData = BigEndianToLittleEndian32(array, 28);
@@ -2524,7 +2524,7 @@ namespace RalveTor
                     {
                         TBlueAPI_VendorSetBleTxPowerReq vendorTXReq = new TBlueAPI_VendorSetBleTxPowerReq();
                         vendorTXReq.local_MDL_ID = BigEndianToLittleEndian16(array, 12);
-                        vendorTXReq.tx_power_index = (byte)array[14];
+                        vendorTXReq.tx_power_index = array[14];
 
                         blueApiOutPutString += String.Format(CultureInfo.CurrentCulture, "blueAPI_EventVendorSetBleTxPowerReq: local_MDL_ID: 0x{0:x} tx_power_index: 0x{1:x}", vendorTXReq.local_MDL_ID, vendorTXReq.tx_power_index);
                     }
@@ -2537,7 +2537,7 @@ namespace RalveTor
                         TBlueAPI_VendorSetBleTxPowerRsp vendorTXRsp = new TBlueAPI_VendorSetBleTxPowerRsp();
 
                         vendorTXRsp.local_MDL_ID = BigEndianToLittleEndian16(array, 12);
-                        vendorTXRsp.tx_power_index = (byte)array[14];
+                        vendorTXRsp.tx_power_index = array[14];
                         vendorTXRsp.cause = (TBlueAPI_Cause)array[15];
                         vendorTXRsp.subCause = BigEndianToLittleEndian16(array, 16);
 

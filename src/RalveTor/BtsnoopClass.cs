@@ -153,7 +153,7 @@ namespace RalveTor
 
             BtSnoopStream = new BinaryWriter(btsnoop_file_header);
             // Only the file header is written here; packet records are appended later.
-            BtSnoopStream.Write(btsnoop_header, (int)0, (int)16);
+            BtSnoopStream.Write(btsnoop_header, 0, 16);
 
             BtSnoopStream.Close();
         }

@@ -34,9 +34,9 @@ namespace RalveTor
 			aFactor = (uint)(GATTarray[offset] & 0xff);
 			// Each byte is cast to uint before shifting, so the top byte can be moved into bits 24
 			// to 31 without passing through a signed int.
-			aFactor = (uint)(aFactor | (((uint)GATTarray[offset + 1] << 8) & 0xff00));
-			aFactor = (uint)(aFactor | (((uint)GATTarray[offset + 2] << 16) & 0xff0000));
-			aFactor = (uint)(aFactor | (((uint)GATTarray[offset + 3] << 24) & 0xff000000));
+			aFactor = aFactor | (((uint)GATTarray[offset + 1] << 8) & 0xff00);
+			aFactor = aFactor | (((uint)GATTarray[offset + 2] << 16) & 0xff0000);
+			aFactor = aFactor | (((uint)GATTarray[offset + 3] << 24) & 0xff000000);
 
 			return aFactor;
 		}

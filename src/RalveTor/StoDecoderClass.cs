@@ -2366,7 +2366,7 @@ namespace RalveTor
                     int iIndex = FormatString2.IndexOf('%');
                     if (iIndex != -1 && FormatString2[(iIndex + 1)] == 's')
                     {
-                        string str = Encoding.Default.GetString(collectorPacket, 14, (int)collectorPacket[15]);
+                        string str = Encoding.Default.GetString(collectorPacket, 14, collectorPacket[15]);
                         FormatString2 = FormatString2.Remove(iIndex, 2);
                         FormatString2 = FormatString2.Insert(iIndex, str);
                         OutPutString += FormatString2;
@@ -2423,7 +2423,7 @@ namespace RalveTor
                     int iIndex = FormatString2.IndexOf('%');
                     if (iIndex != -1 && FormatString2[(iIndex + 1)] == 's')
                     {
-                        string str = Encoding.Default.GetString(collectorPacket, 14, (int)collectorPacket[15]);
+                        string str = Encoding.Default.GetString(collectorPacket, 14, collectorPacket[15]);
                         FormatString2 = FormatString2.Remove(iIndex, 2);
                         FormatString2 = FormatString2.Insert(iIndex, str);
                         OutPutString += FormatString2;
@@ -2448,7 +2448,7 @@ namespace RalveTor
             ushort MCU_Tick = 0;
 
             // MCU tick = byte 5 * 256 + byte 4. Example: 0x12 and 0x34 give 0x1234 = 4660.
-            MCU_Tick = (ushort)(((byte)collectorPacket[5] << 8) + (byte)collectorPacket[4]);
+            MCU_Tick = (ushort)((collectorPacket[5] << 8) + collectorPacket[4]);
 
             if (UseInternalTime == true && UseSeqNumber == true)
             {
@@ -2962,7 +2962,7 @@ namespace RalveTor
                         inputReader.Close();
                         return false;
                     }
-                    fileBytes.CopyTo(decoderFormat, (long)regionAddr[fileNum]);
+                    fileBytes.CopyTo(decoderFormat, regionAddr[fileNum]);
                     reloadTraceResult = true;
                     inputReader.Close();
                     if (fileNum == 0)
