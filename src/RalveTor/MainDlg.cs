@@ -1818,8 +1818,6 @@ namespace RalveTor
 
         private void MainDlg_ResizeEnd(object sender, EventArgs e)
         {
-            int width = this.Width;
-            int height = this.Height;
         }
 
        
