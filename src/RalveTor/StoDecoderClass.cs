@@ -220,9 +220,8 @@ namespace RalveTor
 
             int subType = (collectorPacket[7] & 0xf0) >> 4;
             int subTypeL = collectorPacket[7] & 0x0f;
-            // The enum members are used here only as plain numbers. Several share values, such as
-            // the _H and _L aliases. Read each case as its value: DIRECT=0, FORMAT_H=1,
-            // UP_MESSAGE_L=2 (snoop), BDADDR_H=3, START_SNOOP_L=4 (string), BINARY_H=5, INDEX_H=6.
+            // Each case is the high-nibble member of its subtype: DIRECT=0, FORMAT_H=1, DOWN_SNOOP_H=2
+            // (snoop), BDADDR_H=3, STRING_H=4, BINARY_H=5, INDEX_H=6.
             switch ((tagLOG_SubType)subType)
             {
 
@@ -256,7 +255,7 @@ namespace RalveTor
                     break;
                 // Value 2: snoop frames are written to the btsnoop file. They return no text, so
                 // they never produce a list line.
-                case tagLOG_SubType.SUBTYPE_UP_MESSAGE_L:
+                case tagLOG_SubType.SUBTYPE_DOWN_SNOOP_H:
                     if (UseSnoopFile)
                     {
                         try
@@ -285,7 +284,7 @@ namespace RalveTor
                     }
                     break;
                 // Value 4: the string is queued for a later %s argument.
-                case tagLOG_SubType.SUBTYPE_START_SNOOP_L:
+                case tagLOG_SubType.SUBTYPE_STRING_H:
                     if (RealtimeDecode)
                     {
                         try
@@ -359,7 +358,7 @@ namespace RalveTor
         /// <summary>
         /// Buffered logging, selected by the low nibble of byte 7. 0 is a format string plus 32-bit
         /// arguments. 1 and 2 are down and up BTIF messages. 3 and 4 are data transfer command and
-        /// event. These case labels are numeric aliases again (0, 1, 2, 3, 4).
+        /// event: the _L members of those subtypes.
         /// </summary>
         private static string LogBufferFormat(int subTypeL, byte[] collectorPacket)
         {
@@ -371,7 +370,7 @@ namespace RalveTor
             var traceHci = (traceFormat)collectorPacket[6];
             switch ((tagLOG_SubType)subTypeL)
             {
-                case tagLOG_SubType.SUBTYPE_DIRECT:
+                case tagLOG_SubType.SUBTYPE_FORMAT_L:
                     if (_limitedDecoding)
                     {
                         OutPutString2 += "TRACE_TYPE_FORMAT limited decoding active";
@@ -409,7 +408,7 @@ namespace RalveTor
                         }
                     }
                     break;
-                case tagLOG_SubType.SUBTYPE_FORMAT_H:
+                case tagLOG_SubType.SUBTYPE_DOWN_MESSAGE_L:
                     if (ShowUndecoded)
                     {
                         // With ShowUndecoded the raw payload from byte 12 is prefixed with an
@@ -456,7 +455,7 @@ namespace RalveTor
                         OutPutString2 = OutPutString2 + "ERROR! Unsupported IC Type.";
                     }
                     break;
-                case tagLOG_SubType.SUBTYPE_BDADDR_H:
+                case tagLOG_SubType.SUBTYPE_DATATRANS_CMD_L:
 
                     if (ShowUndecoded)
                     {
@@ -468,7 +467,7 @@ namespace RalveTor
                     }
                     OutPutString2 = OutPutString2 + DatatTransMsg.DataTransHandleMessage(collectorPacket, false);
                     break;
-                case tagLOG_SubType.SUBTYPE_START_SNOOP_L:
+                case tagLOG_SubType.SUBTYPE_DATATRANS_EVT_L:
                     if (ShowUndecoded)
                     {
                         OutPutString2 = OutPutString2 + ICTypeH + BitConverter.ToString(collectorPacket, 12, (collectorPacket[1] - 12)) + " ";
